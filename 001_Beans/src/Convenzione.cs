@@ -1,0 +1,10 @@
+namespace Beans
+{
+    public enum Convenzione
+    {
+        SSN,
+        Libera_Professione,
+        Speciali,
+        Altro
+    }
+}

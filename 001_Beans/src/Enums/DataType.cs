@@ -1,0 +1,9 @@
+namespace Beans.Enums
+{
+  public enum DataType
+    {
+      System,
+      Pharma,
+      Catalogue
+    }
+}

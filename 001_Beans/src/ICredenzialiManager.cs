@@ -1,0 +1,6 @@
+namespace Beans {
+    public interface ICredenzialiManager {
+        Credenziali GetCredenziali();
+        void SetCredenziali(Credenziali cred);
+    }
+}

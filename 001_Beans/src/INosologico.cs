@@ -1,0 +1,8 @@
+namespace Beans
+{
+    public interface INosologico
+    {
+        string Codice { get; set; }
+        string Descrizione { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Beans
+{
+	public enum Lingua
+	{
+		Italiano = 0,
+		Tedesco = 1
+	}
+}

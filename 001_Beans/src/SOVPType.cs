@@ -1,0 +1,11 @@
+namespace Beans
+{
+    public enum SOVPType
+    {
+        Soggettivita,
+        Oggettivita,
+        Valutazione,
+        Piano,
+        SeguitoDa
+    }
+}

@@ -1,0 +1,8 @@
+namespace Beans
+{
+	public enum Sesso
+	{
+		Maschio,
+		Femmina
+	}
+}

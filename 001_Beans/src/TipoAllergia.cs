@@ -1,0 +1,8 @@
+namespace Beans
+{
+    public enum TipoAllergia
+    {
+        INTOLLERANZA,
+        ALLERGIA
+    }
+}

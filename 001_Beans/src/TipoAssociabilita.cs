@@ -1,0 +1,10 @@
+namespace Beans
+{
+    public enum TipoAssociabilita
+    {
+        UsoInterno,
+        Associabile,
+        NonAssociabile,
+        StampaSingola
+    }
+}

@@ -1,0 +1,8 @@
+namespace Beans
+{
+    public enum TipoCodice
+    {
+        AIC,
+        ICD9
+    }
+}

@@ -1,0 +1,9 @@
+namespace Beans
+{
+    public enum TipoDiagnosi
+    {
+        IpotesiDiagnostica,
+        DiagnosiAccertata,
+        Problema
+    }
+}

@@ -1,0 +1,12 @@
+namespace Beans
+{
+    public enum TipoDomanda
+    {
+        Invalidita,
+        Cecita,
+        Sordita,
+        Handicap,
+        Disabilita,
+        Sordocecita
+    }
+}

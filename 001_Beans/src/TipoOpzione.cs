@@ -1,0 +1,11 @@
+namespace Beans
+{
+    public enum TipoOpzione
+    {
+        Utente,
+        Macchina,
+        Database,
+        Sistema,
+        Titolare
+    }
+}

@@ -1,0 +1,10 @@
+namespace Beans
+{
+    public enum TipoRicovero
+    {
+        Programmato,
+        Suggerito,
+        SuggeritoEProgrammato,
+        Urgente
+    }
+}

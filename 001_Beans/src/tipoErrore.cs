@@ -1,0 +1,11 @@
+namespace Beans
+{
+    public enum tipoErrore
+    {
+        ErrCodiceFiscale,
+        ErrCodiceICD9,
+        ErrDtNascita,
+        ErrComuneNascita,
+        ErrValueNonValido        
+    };
+}

@@ -1,0 +1,188 @@
+namespace Eu.Teltaza.GarneNo.Utility.Sources {
+    using System;
+    
+    
+    /// <summary>
+    ///XSLT file: file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl
+    ///XSLT file: file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
+    public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
+        
+        private static void bd(System.Xml.Xsl.Runtime.XmlQueryRuntime @as, System.Xml.XPath.XPathNavigator br, System.Xml.XPath.XPathNavigator codice_icd9_cm, System.Xml.XPath.XPathNavigator codice_icd9_cm_problema_mw, System.Xml.XPath.XPathNavigator io_id_problema, System.Xml.XPath.XPathNavigator codice_nota_AIFA, System.Xml.XPath.XPathNavigator dpp_dopo3, System.Xml.XPath.XPathNavigator dpp_dopo2, System.Xml.XPath.XPathNavigator nota_cuf, double num_riga, System.Xml.XPath.XPathNavigator prescrizioni_numero_ripetibilita, System.Xml.XPath.XPathNavigator confezioni_quantita, System.Xml.XPath.XPathNavigator io_id_prescrizione_farmaco, System.Xml.XPath.XPathNavigator codice_gruppo_equivalenza, System.Xml.XPath.XPathNavigator motivo_per_non_sostituibile, System.Xml.XPath.XPathNavigator non_sostituibile, System.Xml.XPath.XPathNavigator codice_atc_principio_attivo, System.Xml.XPath.XPathNavigator descrizione_farmaco_nc, System.Xml.XPath.XPathNavigator descrizione_farmaco, System.Xml.XPath.XPathNavigator descrizione_farmaco_ap, System.Xml.XPath.XPathNavigator codice_aic_farmaco, System.Xml.XPath.XPathNavigator id_item_farmaco_2_nota, System.Xml.XPath.XPathNavigator id_item_farmaco_2, System.Xml.XPath.XPathNavigator n_prescrizione_2, System.Xml.XPath.XPathNavigator nota_cuf_2, System.Xml.XPath.XPathNavigator codesystem_esenzione, System.Xml.XPath.XPathNavigator codice_esenzione, System.Xml.XPath.XPathNavigator codice_nazionale_esenzione, System.Xml.XPath.XPathNavigator codice_regionale_esenzione, System.Xml.XPath.XPathNavigator otto_per_regione, System.Xml.XPath.XPathNavigator descrizione_mw_esenzione, System.Xml.XPath.XPathNavigator codice_mw_esenzione, System.Xml.XPath.XPathNavigator riquadro_numero_esenzione, System.Xml.XPath.XPathNavigator barcode, System.Xml.XPath.XPathNavigator assistito_regione, System.Xml.XPath.XPathNavigator piano_AIFA, System.Xml.XPath.XPathNavigator is_trasporto, System.Xml.XPath.XPathNavigator tipo_di_prescrizione, System.Xml.XPath.XPathNavigator CodDiagnosi, System.Xml.XPath.XPathNavigator DescrizioneDiagnosi, System.Xml.XPath.XPathNavigator oscurata, System.Xml.XPath.XPathNavigator motivo, System.Xml.XPath.XPathNavigator sintesi, System.Xml.XPath.XPathNavigator tipo_impegnativa, System.Xml.XPath.XPathNavigator titolare_codice_fiscale, System.Xml.XPath.XPathNavigator code_specializzazione_displayname, System.Xml.XPath.XPathNavigator code_specializzazione, System.Xml.XPath.XPathNavigator referring_doctor_contratto, System.Xml.XPath.XPathNavigator medico_codice_fiscale, System.Xml.XPath.XPathNavigator medico_codice_regionale_mmg, System.Xml.XPath.XPathNavigator offset_rispetto_ora_di_greenwich, System.Xml.XPath.XPathNavigator ora_compilazione, System.Xml.XPath.XPathNavigator data_compilazione, System.Xml.XPath.XPathNavigator confidentiality_code, System.Xml.XPath.XPathNavigator urgenza_della_prestazione_translation_descrizione, System.Xml.XPath.XPathNavigator urgenza_della_prestazione_translation_codice, System.Xml.XPath.XPathNavigator urgenza_della_prestazione_descrizione, System.Xml.XPath.XPathNavigator urgenza_della_prestazione_codice, System.Xml.XPath.XPathNavigator tipologia_della_ricetta_amb_dom, System.Xml.XPath.XPathNavigator tipologia_della_ricetta_descrizione, System.Xml.XPath.XPathNavigator tipologia_della_ricetta_codice, System.Xml.XPath.XPathNavigator tipologia_della_prescrizione_descrizione, System.Xml.XPath.XPathNavigator tipologia_della_prescrizione_codice, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_note_AIFA, System.Xml.XPath.XPathNavigator identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, System.Xml.XPath.XPathNavigator OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_riabilitative, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_prestazioni_specialistiche, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_esenzioni_regionali, System.Xml.XPath.XPathNavigator OID_HL7_IT_codice_regionale_mmg, System.Xml.XPath.XPathNavigator OID_HL7_IT_codice_fiscale, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_section_Prescrizioni, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_section_Esenzioni, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_richiesta_trasporto, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_presidi_e_ausili, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_riabilitativa, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_di_ricovero, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_specialistica, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_farmaceutica, System.Xml.XPath.XPathNavigator catalogo_accertamenti_versione, System.Xml.XPath.XPathNavigator catalogo_accertamenti_nome, System.Xml.XPath.XPathNavigator descrizione_generatore_identificativo_impegnativa, System.Xml.XPath.XPathNavigator id_univoco_delle_revisioni, System.Xml.XPath.XPathNavigator id_univoco_del_documento, System.Xml.XPath.XPathNavigator nome_regione, System.Xml.XPath.XPathNavigator codice_asl_di_convenzione, System.Xml.XPath.XPathNavigator codice_regione_di_convenzione, System.Xml.XPath.XPathNavigator assistito_provincia, System.Xml.XPath.XPathNavigator assistito_asl, System.Xml.XPath.XPathNavigator nota_cuf_1) {
+            System.Xml.Xsl.Runtime.XmlQueryOutput bs = @as.Output;
+            bs.WriteStartElement("p", "entryRelationship", "urn:hl7-org:v3epre");
+            bs.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
+            bs.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
+            bs.WriteStartAttributeUnchecked("typeCode");
+            bs.WriteStringUnchecked("COMP");
+            bs.WriteEndAttributeUnchecked();
+            bs.StartElementContentUnchecked();
+            bs.WriteStartElementUnchecked("p", "supply", "urn:hl7-org:v3epre");
+            bs.WriteStartAttributeUnchecked("classCode");
+            bs.WriteStringUnchecked("SPLY");
+            bs.WriteEndAttributeUnchecked();
+            bs.WriteStartAttributeUnchecked("moodCode");
+            bs.WriteStringUnchecked("RQO");
+            bs.WriteEndAttributeUnchecked();
+            bs.StartElementContentUnchecked();
+            bs.WriteStartElementUnchecked("p", "independentInd", "urn:hl7-org:v3epre");
+            bs.WriteStartAttributeUnchecked("value");
+            bs.WriteStringUnchecked("false");
+            bs.WriteEndAttributeUnchecked();
+            bs.StartElementContentUnchecked();
+            bs.WriteEndElementUnchecked("p", "independentInd", "urn:hl7-org:v3epre");
+            bs.WriteStartElement("p", "quantity", "urn:hl7-org:v3epre");
+            if (string.Equals(confezioni_quantita.Value, "")) {
+                bs.WriteStartAttributeUnchecked("value");
+                bs.WriteStringUnchecked("1");
+                bs.WriteEndAttributeUnchecked();
+            }
+            else {
+                bs.WriteStartAttributeUnchecked("value");
+                bs.WriteStringUnchecked(confezioni_quantita.Value);
+                bs.WriteEndAttributeUnchecked();
+            }
+            bs.WriteEndElement();
+            bs.WriteEndElementUnchecked("p", "supply", "urn:hl7-org:v3epre");
+            bs.WriteEndElement();
+            if ((System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(motivo_per_non_sostituibile.Value).Length > 0)) {
+                bs.WriteStartElement("p", "entryRelationship", "urn:hl7-org:v3epre");
+                bs.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
+                bs.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
+                bs.WriteStartAttributeUnchecked("typeCode");
+                bs.WriteStringUnchecked("SUBJ");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("inversionInd");
+                bs.WriteStringUnchecked("true");
+                bs.WriteEndAttributeUnchecked();
+                bs.StartElementContentUnchecked();
+                bs.WriteStartElementUnchecked("p", "act", "urn:hl7-org:v3epre");
+                bs.WriteStartAttributeUnchecked("classCode");
+                bs.WriteStringUnchecked("ACT");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("moodCode");
+                bs.WriteStringUnchecked("EVN");
+                bs.WriteEndAttributeUnchecked();
+                bs.StartElementContentUnchecked();
+                bs.WriteStartElementUnchecked("p", "code", "urn:hl7-org:v3epre");
+                bs.WriteStartAttributeUnchecked("code");
+                bs.WriteStringUnchecked("48767-8");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("codeSystem");
+                bs.WriteStringUnchecked("2.16.840.1.113883.6.1");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("displayName");
+                bs.WriteStringUnchecked("Annotation Comment");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("codeSystemName");
+                bs.WriteStringUnchecked("LOINC");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("codeSystemVersion");
+                bs.WriteStringUnchecked("2.19");
+                bs.WriteEndAttributeUnchecked();
+                bs.StartElementContentUnchecked();
+                bs.WriteStartElementUnchecked("p", "translation", "urn:hl7-org:v3epre");
+                bs.WriteStartAttributeUnchecked("codeSystem");
+                bs.WriteStringUnchecked("2.16.840.1.113883.2.9.6.1.52");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("codeSystemName");
+                bs.WriteStringUnchecked("DIZ_MotivazioniPerNonSostituibilitaPrescrizione");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("codeSystemVersion");
+                bs.WriteStringUnchecked("1.00");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("code");
+                bs.WriteStringUnchecked(motivo_per_non_sostituibile.Value);
+                bs.WriteEndAttributeUnchecked();
+                bs.StartElementContentUnchecked();
+                bs.WriteEndElementUnchecked("p", "translation", "urn:hl7-org:v3epre");
+                bs.WriteEndElementUnchecked("p", "code", "urn:hl7-org:v3epre");
+                bs.WriteStartElementUnchecked("p", "text", "urn:hl7-org:v3epre");
+                bs.StartElementContentUnchecked();
+                bs.WriteStringUnchecked("\n                                non sostituibile\n                              ");
+                bs.WriteEndElementUnchecked("p", "text", "urn:hl7-org:v3epre");
+                bs.WriteEndElementUnchecked("p", "act", "urn:hl7-org:v3epre");
+                bs.WriteEndElement();
+            }
+            if ((System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(codice_nota_AIFA.Value).Length > 0)) {
+                bs.WriteStartElement("p", "entryRelationship", "urn:hl7-org:v3epre");
+                bs.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
+                bs.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
+                bs.WriteStartAttributeUnchecked("typeCode");
+                bs.WriteStringUnchecked("REFR");
+                bs.WriteEndAttributeUnchecked();
+                bs.StartElementContentUnchecked();
+                bs.WriteStartElementUnchecked("p", "act", "urn:hl7-org:v3epre");
+                bs.WriteStartAttributeUnchecked("classCode");
+                bs.WriteStringUnchecked("ACT");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("moodCode");
+                bs.WriteStringUnchecked("EVN");
+                bs.WriteEndAttributeUnchecked();
+                bs.StartElementContentUnchecked();
+                bs.WriteStartElementUnchecked("p", "code", "urn:hl7-org:v3epre");
+                bs.WriteStartAttributeUnchecked("code");
+                bs.WriteStringUnchecked(codice_nota_AIFA.Value);
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("codeSystem");
+                bs.WriteStringUnchecked(OID_HL7_IT_codeSystem_note_AIFA.Value);
+                bs.WriteEndAttributeUnchecked();
+                bs.StartElementContentUnchecked();
+                bs.WriteEndElementUnchecked("p", "code", "urn:hl7-org:v3epre");
+                bs.WriteEndElementUnchecked("p", "act", "urn:hl7-org:v3epre");
+                bs.WriteEndElement();
+            }
+            @as.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl", out bs);
+            System.Xml.Xsl.Runtime.XmlQueryRuntime bv = @as;
+            System.Xml.Xsl.Runtime.XmlQueryNodeSequence bt = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+            bt = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(bt, motivo);
+            c(bv, bt, "TDL", "");
+            System.Xml.XPath.XPathNavigator bu = @as.EndRtfConstruction(out bs);
+            if ((System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(bu.Value).Length > 0)) {
+                bs.WriteStartElement("p", "entryRelationship", "urn:hl7-org:v3epre");
+                bs.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
+                bs.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
+                bs.WriteStartAttributeUnchecked("typeCode");
+                bs.WriteStringUnchecked("SUBJ");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("inversionInd");
+                bs.WriteStringUnchecked("true");
+                bs.WriteEndAttributeUnchecked();
+                bs.StartElementContentUnchecked();
+                bs.WriteStartElementUnchecked("p", "act", "urn:hl7-org:v3epre");
+                bs.WriteStartAttributeUnchecked("moodCode");
+                bs.WriteStringUnchecked("EVN");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("classCode");
+                bs.WriteStringUnchecked("ACT");
+                bs.WriteEndAttributeUnchecked();
+                bs.StartElementContentUnchecked();
+                bs.WriteStartElementUnchecked("p", "code", "urn:hl7-org:v3epre");
+                bs.WriteStartAttributeUnchecked("code");
+                bs.WriteStringUnchecked("48767-8");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("codeSystem");
+                bs.WriteStringUnchecked("2.16.840.1.113883.6.1");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("codeSystemName");
+                bs.WriteStringUnchecked("LOINC");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("codeSystemVersion");
+                bs.WriteStringUnchecked("2.19");
+                bs.WriteEndAttributeUnchecked();
+                bs.WriteStartAttributeUnchecked("displayName");
+                bs.WriteStringUnchecked("Annotation Comment");
+                bs.WriteEndAttributeUnchecked();
+                bs.StartElementContentUnchecked();
+                bs.WriteEndElementUnchecked("p", "code", "urn:hl7-org:v3epre");
+                bs.WriteStartElementUnchecked("p", "text", "urn:hl7-org:v3epre");
+                bs.StartElementContentUnchecked();
+                bs.WriteStringUnchecked(bu.Value);
+                bs.WriteEndElementUnchecked("p", "text", "urn:hl7-org:v3epre");
+                bs.WriteEndElementUnchecked("p", "act", "urn:hl7-org:v3epre");
+                bs.WriteEndElement();
+            }
+            be(@as, br, bu, nota_cuf_1, assistito_asl, assistito_provincia, codice_regione_di_convenzione, codice_asl_di_convenzione, nome_regione, id_univoco_del_documento, id_univoco_delle_revisioni, descrizione_generatore_identificativo_impegnativa, catalogo_accertamenti_nome, catalogo_accertamenti_versione, codice_LOINC_relativo_alla_prescrizione_farmaceutica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, OID_HL7_IT_codice_fiscale, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_codeSystem_note_AIFA, tipologia_della_prescrizione_codice, tipologia_della_prescrizione_descrizione, tipologia_della_ricetta_codice, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_amb_dom, urgenza_della_prestazione_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_translation_descrizione, confidentiality_code, data_compilazione, ora_compilazione, offset_rispetto_ora_di_greenwich, medico_codice_regionale_mmg, medico_codice_fiscale, referring_doctor_contratto, code_specializzazione, code_specializzazione_displayname, titolare_codice_fiscale, tipo_impegnativa, sintesi, motivo, oscurata, DescrizioneDiagnosi, CodDiagnosi, tipo_di_prescrizione, is_trasporto, piano_AIFA, assistito_regione, barcode, riquadro_numero_esenzione, codice_mw_esenzione, descrizione_mw_esenzione, otto_per_regione, codice_regionale_esenzione, codice_nazionale_esenzione, codice_esenzione, codesystem_esenzione, nota_cuf_2, n_prescrizione_2, id_item_farmaco_2, id_item_farmaco_2_nota, codice_aic_farmaco, descrizione_farmaco_ap, descrizione_farmaco, descrizione_farmaco_nc, codice_atc_principio_attivo, non_sostituibile, motivo_per_non_sostituibile, codice_gruppo_equivalenza, io_id_prescrizione_farmaco, confezioni_quantita, prescrizioni_numero_ripetibilita, num_riga, nota_cuf, dpp_dopo2, dpp_dopo3, codice_nota_AIFA, io_id_problema, codice_icd9_cm_problema_mw, codice_icd9_cm);
+        }
+    }
+}
