@@ -1,4 +1,5 @@
 using System;
+using Beans.Beans;
 using Beans.Interface;
 
 namespace Beans

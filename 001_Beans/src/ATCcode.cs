@@ -1,0 +1,7 @@
+namespace Beans
+{
+    public class ATCcode
+    {
+        public string CodiceAtc { set; get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Beans.Beans
+{
+    public class Morte
+    {
+    }
+}

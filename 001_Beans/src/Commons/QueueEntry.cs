@@ -1,0 +1,6 @@
+namespace Beans.Commons
+{
+    public class QueueEntry
+    {
+    }
+}
