@@ -37,19 +37,19 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 			while (rowIterator.MoveNext()) {
 				position++;
 				XPathNavigator positionText = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(position)), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
-				attributeNavigator = XmlQueryRuntime.SyncToNavigator(attributeNavigator, rowIterator.Current);
+				attributeNavigator = SyncToNavigator(attributeNavigator, rowIterator.Current);
 				XPathNavigator valueText = runtime.TextRtfConstruction(attributeNavigator.MoveToAttribute(runtime.GetAtomizedName(87), runtime.GetAtomizedName(1)) ? attributeNavigator.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
 				string codeValue = "";
-				parentNavigator = XmlQueryRuntime.SyncToNavigator(parentNavigator, rowIterator.Current);
+				parentNavigator = SyncToNavigator(parentNavigator, rowIterator.Current);
 				if (parentNavigator.MoveToParent()) {
-					grandParentNavigator = XmlQueryRuntime.SyncToNavigator(grandParentNavigator, parentNavigator);
+					grandParentNavigator = SyncToNavigator(grandParentNavigator, parentNavigator);
 					if (grandParentNavigator.MoveToParent()) {
 						bool codeFound = false;
 						codeListIterator.Create(grandParentNavigator, runtime.GetAtomizedName(30), runtime.GetAtomizedName(1));
 						while (!codeFound && codeListIterator.MoveNext()) {
 							codeRowsIterator.Create(codeListIterator.Current, runtime.GetAtomizedName(31), runtime.GetAtomizedName(1));
 							while (codeRowsIterator.MoveNext()) {
-								codeRowsNavigator = XmlQueryRuntime.SyncToNavigator(codeRowsNavigator, codeRowsIterator.Current);
+								codeRowsNavigator = SyncToNavigator(codeRowsNavigator, codeRowsIterator.Current);
 								if (codeRowsNavigator.MoveToAttribute(runtime.GetAtomizedName(87), runtime.GetAtomizedName(1)) && string.Equals(codeRowsNavigator.Value, valueText.Value)) {
 									codeIterator.Create(codeRowsIterator.Current, runtime.GetAtomizedName(32), runtime.GetAtomizedName(1));
 									if (codeIterator.MoveNext()) {

@@ -97,7 +97,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 
                 string aifaClass;
                 if (string.Equals(registeredBrandText.Value, "si")) {
-                    rootNavigator = XmlQueryRuntime.SyncToNavigator(rootNavigator, prescription);
+                    rootNavigator = SyncToNavigator(rootNavigator, prescription);
                     rootNavigator.MoveToRoot();
                     bool hasClass = false;
                     bool hasEmptyClass = false;
@@ -146,11 +146,11 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                 }
                 XPathNavigator equivalenceGroupText = runtime.TextRtfConstruction(equivalenceGroup, sourceUri);
 
-                attributeNavigator = XmlQueryRuntime.SyncToNavigator(attributeNavigator, prescription);
+                attributeNavigator = SyncToNavigator(attributeNavigator, prescription);
                 XPathNavigator keyText = runtime.TextRtfConstruction(!attributeNavigator.MoveToAttribute(runtime.GetAtomizedName(85), runtime.GetAtomizedName(1)) ? "" : attributeNavigator.Value, sourceUri);
 
                 string repeatNumber = "";
-                ancestorNavigator = XmlQueryRuntime.SyncToNavigator(ancestorNavigator, prescription);
+                ancestorNavigator = SyncToNavigator(ancestorNavigator, prescription);
                 if (ancestorNavigator.MoveToParent() && ancestorNavigator.MoveToParent()) {
                     bool repeatFound = false;
                     groupIterator.Create(ancestorNavigator, runtime.GetAtomizedName(7), runtime.GetAtomizedName(1));
@@ -161,7 +161,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                             while (!repeatFound && detailIterator.MoveNext()) {
                                 itemIterator.Create(detailIterator.Current, runtime.GetAtomizedName(84), runtime.GetAtomizedName(1));
                                 while (!repeatFound && itemIterator.MoveNext()) {
-                                    matchNavigator = XmlQueryRuntime.SyncToNavigator(matchNavigator, itemIterator.Current);
+                                    matchNavigator = SyncToNavigator(matchNavigator, itemIterator.Current);
                                     if (matchNavigator.MoveToAttribute(runtime.GetAtomizedName(85), runtime.GetAtomizedName(1)) && string.Equals(matchNavigator.Value, keyText.Value)) {
                                         valueIterator.Create(itemIterator.Current, runtime.GetAtomizedName(126), runtime.GetAtomizedName(1));
                                         if (valueIterator.MoveNext()) {
@@ -186,25 +186,25 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                 }
                 XPathNavigator noteText = runtime.EndRtfConstruction(out output);
                 runtime.StartRtfConstruction(sourceUri, out output);
-                e(runtime, noteText);
+                FilterAlphanumeric(runtime, noteText);
                 XPathNavigator processedNote = runtime.EndRtfConstruction(out output);
                 runtime.StartRtfConstruction(sourceUri, out output);
                 formattedNoteSequence = XmlQueryNodeSequence.CreateOrReuse(formattedNoteSequence, processedNote);
                 c(runtime, formattedNoteSequence, "X", "");
                 XPathNavigator noteCode = runtime.EndRtfConstruction(out output);
 
-                attributeNavigator = XmlQueryRuntime.SyncToNavigator(attributeNavigator, prescription);
+                attributeNavigator = SyncToNavigator(attributeNavigator, prescription);
                 XPathNavigator exemptionKeyText = runtime.TextRtfConstruction(!attributeNavigator.MoveToAttribute(runtime.GetAtomizedName(87), runtime.GetAtomizedName(1)) ? "" : attributeNavigator.Value, sourceUri);
 
                 string exemption = "";
-                ancestorNavigator = XmlQueryRuntime.SyncToNavigator(ancestorNavigator, prescription);
+                ancestorNavigator = SyncToNavigator(ancestorNavigator, prescription);
                 if (ancestorNavigator.MoveToParent() && ancestorNavigator.MoveToParent()) {
                     bool exemptionFound = false;
                     groupIterator.Create(ancestorNavigator, runtime.GetAtomizedName(30), runtime.GetAtomizedName(1));
                     while (!exemptionFound && groupIterator.MoveNext()) {
                         itemIterator.Create(groupIterator.Current, runtime.GetAtomizedName(31), runtime.GetAtomizedName(1));
                         while (!exemptionFound && itemIterator.MoveNext()) {
-                            matchNavigator = XmlQueryRuntime.SyncToNavigator(matchNavigator, itemIterator.Current);
+                            matchNavigator = SyncToNavigator(matchNavigator, itemIterator.Current);
                             if (matchNavigator.MoveToAttribute(runtime.GetAtomizedName(87), runtime.GetAtomizedName(1)) && string.Equals(matchNavigator.Value, exemptionKeyText.Value)) {
                                 valueIterator.Create(itemIterator.Current, runtime.GetAtomizedName(32), runtime.GetAtomizedName(1));
                                 if (valueIterator.MoveNext()) {
@@ -319,7 +319,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                 output.WriteEndElement();
                 output.WriteEndElement();
                 output.WriteEndElement();
-                if (codeText.Value.Length == 13967056 && !string.Equals(DescrizioneDiagnosi.Value, "")) {
+                if (XsltConvert.ToDouble(codeText.Value) == 13967056d && !string.Equals(DescrizioneDiagnosi.Value, "")) {
                     output.WriteStartElementUnchecked("p", "entryRelationship", "urn:hl7-org:v3epre");
                     output.WriteStartAttributeUnchecked("typeCode");
                     output.WriteStringUnchecked("RSON");
@@ -361,7 +361,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                 XPathNavigator noteSuffixText = runtime.EndRtfConstruction(out output);
 
                 string exemptionDetail = "";
-                ancestorNavigator = XmlQueryRuntime.SyncToNavigator(ancestorNavigator, prescription);
+                ancestorNavigator = SyncToNavigator(ancestorNavigator, prescription);
                 if (ancestorNavigator.MoveToParent() && ancestorNavigator.MoveToParent()) {
                     bool detailFound = false;
                     groupIterator.Create(ancestorNavigator, runtime.GetAtomizedName(7), runtime.GetAtomizedName(1));
@@ -372,7 +372,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                             while (!detailFound && detailIterator.MoveNext()) {
                                 itemIterator.Create(detailIterator.Current, runtime.GetAtomizedName(84), runtime.GetAtomizedName(1));
                                 while (!detailFound && itemIterator.MoveNext()) {
-                                    matchNavigator = XmlQueryRuntime.SyncToNavigator(matchNavigator, itemIterator.Current);
+                                    matchNavigator = SyncToNavigator(matchNavigator, itemIterator.Current);
                                     if (matchNavigator.MoveToAttribute(runtime.GetAtomizedName(85), runtime.GetAtomizedName(1)) && string.Equals(matchNavigator.Value, keyText.Value)) {
                                         valueIterator.Create(itemIterator.Current, runtime.GetAtomizedName(86), runtime.GetAtomizedName(1));
                                         if (valueIterator.MoveNext()) {

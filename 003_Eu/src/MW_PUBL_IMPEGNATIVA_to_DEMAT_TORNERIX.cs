@@ -3,6 +3,34 @@ using System.Xml.Xsl.Runtime;
 
 public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
 {
+  private static System.Type[] ebTypes;
+
+  private static XPathNavigator SyncToNavigator(XPathNavigator navigatorThis, XPathNavigator navigatorTo)
+  {
+    if (navigatorThis != null && navigatorThis.MoveTo(navigatorTo))
+    {
+      return navigatorThis;
+    }
+    return navigatorTo.Clone();
+  }
+
+  private static void Execute(XmlQueryRuntime runtime)
+  {
+    Root(runtime);
+  }
+
+  private static void Root(XmlQueryRuntime runtime)
+  {
+    XmlQueryOutput output = runtime.Output;
+    output.WriteStartRoot();
+    ElementContentIterator iterator = new ElementContentIterator();
+    iterator.Create(runtime.ExternalContext.DefaultDataSource, runtime.GetAtomizedName(71), runtime.GetAtomizedName(1));
+    while (iterator.MoveNext())
+    {
+      b(runtime, iterator.Current);
+    }
+    output.WriteEndRoot();
+  }
 
   private static void b(XmlQueryRuntime runtime, XPathNavigator context)
   {
@@ -151,7 +179,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
     runtime.StartRtfConstruction(stylesheetUri, out output);
     if (XsltFunctions.NormalizeSpace(SelectChildPathValue(runtime, context, 0, 40)).Length > 0)
     {
-      m(runtime, CollectChildPath(runtime, context, 0, 40));
+      RemoveNonDigits(runtime, CollectChildPath(runtime, context, 0, 40));
     }
     else
     {
@@ -160,11 +188,11 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
     XPathNavigator firstSectionText = runtime.EndRtfConstruction(out output);
 
     runtime.StartRtfConstruction(stylesheetUri, out output);
-    i(runtime, CollectChildPath(runtime, context, 0, 41));
+    FormatTime(runtime, CollectChildPath(runtime, context, 0, 41));
     XPathNavigator secondSectionText = runtime.EndRtfConstruction(out output);
 
     runtime.StartRtfConstruction(stylesheetUri, out output);
-    h(runtime, CollectChildPath(runtime, context, 0, 42));
+    FormatDate(runtime, CollectChildPath(runtime, context, 0, 42));
     XPathNavigator thirdSectionText = runtime.EndRtfConstruction(out output);
 
     XPathNavigator nullFlag = runtime.TextRtfConstruction("N", stylesheetUri);

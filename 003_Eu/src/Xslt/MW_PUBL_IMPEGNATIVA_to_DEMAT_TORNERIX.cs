@@ -9,8 +9,6 @@
  */
 #pragma warning disable 1591
 
-namespace Xslt
-{
     using System;
     using System.Data.SqlTypes;
     using System.Xml.Schema;
@@ -174,6 +172,5 @@ namespace Xslt
             }
         }
     }
-}
 
 #pragma warning restore 1591

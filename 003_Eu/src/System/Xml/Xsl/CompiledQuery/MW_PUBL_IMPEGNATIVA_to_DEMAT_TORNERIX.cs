@@ -11,8 +11,6 @@
 #pragma warning disable 1591
 
 
-namespace System.Xml.Xsl.CompiledQuery
-{
     using System;
     using System.Xml.Schema;
     using System.Xml.XPath;
@@ -273,5 +271,4 @@ namespace System.Xml.Xsl.CompiledQuery
             }
         }
     }
-}
 #pragma warning restore 1591
