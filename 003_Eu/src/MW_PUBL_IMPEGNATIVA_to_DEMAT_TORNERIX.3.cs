@@ -100,4 +100,125 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
         // value was already written above.
         WriteHeaderContinuation(runtime, context, piano_AIFA, is_trasporto, tipo_di_prescrizione, CodDiagnosi, DescrizioneDiagnosi, oscurata, motivo, sintesi, tipo_impegnativa, titolare_codice_fiscale, code_specializzazione_displayname, code_specializzazione, referring_doctor_contratto, medico_codice_fiscale, medico_codice_regionale_mmg, offset_rispetto_ora_di_greenwich, ora_compilazione, data_compilazione, confidentiality_code, urgenza_della_prestazione_translation_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_codice, tipologia_della_ricetta_amb_dom, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_codice, tipologia_della_prescrizione_descrizione, tipologia_della_prescrizione_codice, OID_HL7_IT_codeSystem_note_AIFA, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codice_fiscale, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_farmaceutica, catalogo_accertamenti_versione, catalogo_accertamenti_nome, descrizione_generatore_identificativo_impegnativa, id_univoco_delle_revisioni, id_univoco_del_documento, nome_regione, codice_asl_di_convenzione, codice_regione_di_convenzione);
     }
+
+    /// <summary>
+    /// Writes recordTarget: the patient's tax code as id, the residence address (tipo_indirizzo
+    /// "R") or else the domicile, then name, sex, birth date and birthplace. Then hands the
+    /// parameters, reversed, to q.
+    /// </summary>
+    private static void WriteHeaderContinuation(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, System.Xml.XPath.XPathNavigator piano_AIFA, System.Xml.XPath.XPathNavigator is_trasporto, System.Xml.XPath.XPathNavigator tipo_di_prescrizione, System.Xml.XPath.XPathNavigator CodDiagnosi, System.Xml.XPath.XPathNavigator DescrizioneDiagnosi, System.Xml.XPath.XPathNavigator oscurata, System.Xml.XPath.XPathNavigator motivo, System.Xml.XPath.XPathNavigator sintesi, System.Xml.XPath.XPathNavigator tipo_impegnativa, System.Xml.XPath.XPathNavigator titolare_codice_fiscale, System.Xml.XPath.XPathNavigator code_specializzazione_displayname, System.Xml.XPath.XPathNavigator code_specializzazione, System.Xml.XPath.XPathNavigator referring_doctor_contratto, System.Xml.XPath.XPathNavigator medico_codice_fiscale, System.Xml.XPath.XPathNavigator medico_codice_regionale_mmg, System.Xml.XPath.XPathNavigator offset_rispetto_ora_di_greenwich, System.Xml.XPath.XPathNavigator ora_compilazione, System.Xml.XPath.XPathNavigator data_compilazione, System.Xml.XPath.XPathNavigator confidentiality_code, System.Xml.XPath.XPathNavigator urgenza_della_prestazione_translation_descrizione, System.Xml.XPath.XPathNavigator urgenza_della_prestazione_translation_codice, System.Xml.XPath.XPathNavigator urgenza_della_prestazione_descrizione, System.Xml.XPath.XPathNavigator urgenza_della_prestazione_codice, System.Xml.XPath.XPathNavigator tipologia_della_ricetta_amb_dom, System.Xml.XPath.XPathNavigator tipologia_della_ricetta_descrizione, System.Xml.XPath.XPathNavigator tipologia_della_ricetta_codice, System.Xml.XPath.XPathNavigator tipologia_della_prescrizione_descrizione, System.Xml.XPath.XPathNavigator tipologia_della_prescrizione_codice, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_note_AIFA, System.Xml.XPath.XPathNavigator identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, System.Xml.XPath.XPathNavigator OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_riabilitative, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_prestazioni_specialistiche, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_esenzioni_regionali, System.Xml.XPath.XPathNavigator OID_HL7_IT_codice_regionale_mmg, System.Xml.XPath.XPathNavigator OID_HL7_IT_codice_fiscale, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_section_Prescrizioni, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_section_Esenzioni, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_richiesta_trasporto, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_presidi_e_ausili, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_riabilitativa, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_di_ricovero, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_specialistica, System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_farmaceutica, System.Xml.XPath.XPathNavigator catalogo_accertamenti_versione, System.Xml.XPath.XPathNavigator catalogo_accertamenti_nome, System.Xml.XPath.XPathNavigator descrizione_generatore_identificativo_impegnativa, System.Xml.XPath.XPathNavigator id_univoco_delle_revisioni, System.Xml.XPath.XPathNavigator id_univoco_del_documento, System.Xml.XPath.XPathNavigator nome_regione, System.Xml.XPath.XPathNavigator codice_asl_di_convenzione, System.Xml.XPath.XPathNavigator codice_regione_di_convenzione)
+    {
+        const string stylesheetUri = "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl";
+        System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
+        System.Xml.XPath.XPathNavigator paziente_cognome = runtime.TextRtfConstruction(SelectChildPathValue(runtime, context, 50, 51, 37, 52), stylesheetUri);
+        runtime.StartRtfConstruction(stylesheetUri, out output);
+        FormatDate(runtime, CollectChildPath(runtime, context, 50, 51, 37, 53));
+        System.Xml.XPath.XPathNavigator paziente_data_nascita = runtime.EndRtfConstruction(out output);
+        int indirizzo = ChildPathHasValue(runtime, context, "R", 50, 51, 37, 54) ? 55 : 63;
+        System.Xml.XPath.XPathNavigator paziente_cap = runtime.TextRtfConstruction(SelectChildPathValue(runtime, context, 50, 51, 37, indirizzo, 56, 57), stylesheetUri);
+        System.Xml.XPath.XPathNavigator paziente_comune = runtime.TextRtfConstruction(SelectChildPathValue(runtime, context, 50, 51, 37, indirizzo, 56, 58), stylesheetUri);
+        System.Xml.XPath.XPathNavigator paziente_civico = runtime.TextRtfConstruction(SelectChildPathValue(runtime, context, 50, 51, 37, indirizzo, 56, 59), stylesheetUri);
+        System.Xml.XPath.XPathNavigator paziente_via = runtime.TextRtfConstruction(SelectChildPathValue(runtime, context, 50, 51, 37, indirizzo, 56, 60), stylesheetUri);
+        System.Xml.XPath.XPathNavigator paziente_codice_istat_comune = runtime.TextRtfConstruction(SelectChildPathValue(runtime, context, 50, 51, 37, indirizzo, 56, 61), stylesheetUri);
+        System.Xml.XPath.XPathNavigator paziente_provincia = runtime.TextRtfConstruction(SelectChildPathValue(runtime, context, 50, 51, 37, indirizzo, 56, 62), stylesheetUri);
+        output.WriteStartElement("p", "recordTarget", "urn:hl7-org:v3epre");
+        output.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
+        output.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("p", "patientRole", "urn:hl7-org:v3epre");
+        output.WriteStartAttributeUnchecked("classCode");
+        output.WriteStringUnchecked("PAT");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("p", "id", "urn:hl7-org:v3epre");
+        output.WriteStartAttributeUnchecked("root");
+        output.WriteStringUnchecked(OID_HL7_IT_codice_fiscale.Value);
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked("extension");
+        output.WriteStringUnchecked(SelectChildPathValue(runtime, context, 50, 51, 37, 38));
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked("assigningAuthorityName");
+        output.WriteStringUnchecked("Ministero Economia e Finanze");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteEndElementUnchecked("p", "id", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "addr", "urn:hl7-org:v3epre");
+        output.WriteStartAttributeUnchecked("use");
+        output.WriteStringUnchecked(indirizzo == 55 ? "H" : "HP");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("p", "county", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(paziente_provincia.Value);
+        output.WriteEndElementUnchecked("p", "county", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "streetName", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(string.Concat(paziente_via.Value, ", ", paziente_civico.Value));
+        output.WriteEndElementUnchecked("p", "streetName", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "postalCode", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(paziente_cap.Value);
+        output.WriteEndElementUnchecked("p", "postalCode", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "city", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(paziente_comune.Value);
+        output.WriteEndElementUnchecked("p", "city", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "censusTract", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(paziente_codice_istat_comune.Value);
+        output.WriteEndElementUnchecked("p", "censusTract", "urn:hl7-org:v3epre");
+        output.WriteEndElementUnchecked("p", "addr", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "patient", "urn:hl7-org:v3epre");
+        output.WriteStartAttributeUnchecked("classCode");
+        output.WriteStringUnchecked("PSN");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("p", "name", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("p", "family", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(paziente_cognome.Value);
+        output.WriteEndElementUnchecked("p", "family", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "given", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(SelectChildPathValue(runtime, context, 50, 51, 37, 11));
+        output.WriteEndElementUnchecked("p", "given", "urn:hl7-org:v3epre");
+        output.WriteEndElementUnchecked("p", "name", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "administrativeGenderCode", "urn:hl7-org:v3epre");
+        output.WriteStartAttributeUnchecked("code");
+        output.WriteStringUnchecked(SelectChildPathValue(runtime, context, 50, 51, 37, 64));
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked("codeSystem");
+        output.WriteStringUnchecked("2.16.840.1.113883.5.1");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteEndElementUnchecked("p", "administrativeGenderCode", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "birthTime", "urn:hl7-org:v3epre");
+        output.WriteStartAttributeUnchecked("value");
+        output.WriteStringUnchecked(paziente_data_nascita.Value);
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteEndElementUnchecked("p", "birthTime", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "birthplace", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("p", "place", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("p", "addr", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("p", "country", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(SelectChildPathValue(runtime, context, 50, 51, 37, 66));
+        output.WriteEndElementUnchecked("p", "country", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "city", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(SelectChildPathValue(runtime, context, 50, 51, 37, 65));
+        output.WriteEndElementUnchecked("p", "city", "urn:hl7-org:v3epre");
+        output.WriteEndElementUnchecked("p", "addr", "urn:hl7-org:v3epre");
+        output.WriteEndElementUnchecked("p", "place", "urn:hl7-org:v3epre");
+        output.WriteEndElementUnchecked("p", "birthplace", "urn:hl7-org:v3epre");
+        output.WriteEndElementUnchecked("p", "patient", "urn:hl7-org:v3epre");
+        output.WriteEndElementUnchecked("p", "patientRole", "urn:hl7-org:v3epre");
+        output.WriteEndElement();
+        q(runtime, context, codice_regione_di_convenzione, codice_asl_di_convenzione, nome_regione, id_univoco_del_documento, id_univoco_delle_revisioni, descrizione_generatore_identificativo_impegnativa, catalogo_accertamenti_nome, catalogo_accertamenti_versione, codice_LOINC_relativo_alla_prescrizione_farmaceutica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, OID_HL7_IT_codice_fiscale, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_codeSystem_note_AIFA, tipologia_della_prescrizione_codice, tipologia_della_prescrizione_descrizione, tipologia_della_ricetta_codice, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_amb_dom, urgenza_della_prestazione_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_translation_descrizione, confidentiality_code, data_compilazione, ora_compilazione, offset_rispetto_ora_di_greenwich, medico_codice_regionale_mmg, medico_codice_fiscale, referring_doctor_contratto, code_specializzazione, code_specializzazione_displayname, titolare_codice_fiscale, tipo_impegnativa, sintesi, motivo, oscurata, DescrizioneDiagnosi, CodDiagnosi, tipo_di_prescrizione, is_trasporto, piano_AIFA);
+    }
 }
