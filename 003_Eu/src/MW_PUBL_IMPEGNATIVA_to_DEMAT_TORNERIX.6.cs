@@ -51,4 +51,94 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         XSLT_COMPONENT_FILLER_1(runtime, source, codesystem_esenzione, codice_esenzione, codice_nazionale_esenzione, codice_regionale_esenzione, otto_per_regione, descrizione_mw_esenzione, codice_mw_esenzione, riquadro_numero_esenzione, barcode, assistito_regione, piano_AIFA, is_trasporto, tipo_di_prescrizione, CodDiagnosi, DescrizioneDiagnosi, oscurata, motivo, sintesi, tipo_impegnativa, titolare_codice_fiscale, code_specializzazione_displayname, code_specializzazione, referring_doctor_contratto, medico_codice_fiscale, medico_codice_regionale_mmg, offset_rispetto_ora_di_greenwich, ora_compilazione, data_compilazione, confidentiality_code, urgenza_della_prestazione_translation_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_codice, tipologia_della_ricetta_amb_dom, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_codice, tipologia_della_prescrizione_descrizione, tipologia_della_prescrizione_codice, OID_HL7_IT_codeSystem_note_AIFA, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codice_fiscale, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_farmaceutica, catalogo_accertamenti_versione, catalogo_accertamenti_nome, descrizione_generatore_identificativo_impegnativa, id_univoco_delle_revisioni, id_univoco_del_documento, nome_regione, codice_asl_di_convenzione, codice_regione_di_convenzione, assistito_provincia, assistito_asl);
     }
+    private static void XSLT_COMPONENT_FILLER_1(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime , System.Xml.XPath.XPathNavigator source , System.Xml.XPath.XPathNavigator codesystem_esenzione , System.Xml.XPath.XPathNavigator codice_esenzione , System.Xml.XPath.XPathNavigator codice_nazionale_esenzione , System.Xml.XPath.XPathNavigator codice_regionale_esenzione , System.Xml.XPath.XPathNavigator otto_per_regione , System.Xml.XPath.XPathNavigator descrizione_mw_esenzione , System.Xml.XPath.XPathNavigator codice_mw_esenzione , System.Xml.XPath.XPathNavigator riquadro_numero_esenzione , System.Xml.XPath.XPathNavigator barcode , System.Xml.XPath.XPathNavigator assistito_regione , System.Xml.XPath.XPathNavigator piano_AIFA , System.Xml.XPath.XPathNavigator is_trasporto , System.Xml.XPath.XPathNavigator tipo_di_prescrizione , System.Xml.XPath.XPathNavigator CodDiagnosi , System.Xml.XPath.XPathNavigator DescrizioneDiagnosi , System.Xml.XPath.XPathNavigator oscurata , System.Xml.XPath.XPathNavigator motivo , System.Xml.XPath.XPathNavigator sintesi , System.Xml.XPath.XPathNavigator tipo_impegnativa , System.Xml.XPath.XPathNavigator titolare_codice_fiscale , System.Xml.XPath.XPathNavigator code_specializzazione_displayname , System.Xml.XPath.XPathNavigator code_specializzazione , System.Xml.XPath.XPathNavigator referring_doctor_contratto , System.Xml.XPath.XPathNavigator medico_codice_fiscale , System.Xml.XPath.XPathNavigator medico_codice_regionale_mmg , System.Xml.XPath.XPathNavigator offset_rispetto_ora_di_greenwich , System.Xml.XPath.XPathNavigator ora_compilazione , System.Xml.XPath.XPathNavigator data_compilazione , System.Xml.XPath.XPathNavigator confidentiality_code , System.Xml.XPath.XPathNavigator urgenza_della_prestazione_translation_descrizione , System.Xml.XPath.XPathNavigator urgenza_della_prestazione_translation_codice , System.Xml.XPath.XPathNavigator urgenza_della_prestazione_descrizione , System.Xml.XPath.XPathNavigator urgenza_della_prestazione_codice , System.Xml.XPath.XPathNavigator tipologia_della_ricetta_amb_dom , System.Xml.XPath.XPathNavigator tipologia_della_ricetta_descrizione , System.Xml.XPath.XPathNavigator tipologia_della_ricetta_codice , System.Xml.XPath.XPathNavigator tipologia_della_prescrizione_descrizione , System.Xml.XPath.XPathNavigator tipologia_della_prescrizione_codice , System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_note_AIFA , System.Xml.XPath.XPathNavigator identificativo_organizzazione_incaricata_della_custodia_del_documento_originale , System.Xml.XPath.XPathNavigator OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale , System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili , System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili , System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto , System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto , System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_di_ricovero , System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero , System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_riabilitative , System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative , System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche , System.Xml.XPath.XPathNavigator codeSystemVersion_catalogo_prestazioni_specialistiche , System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche , System.Xml.XPath.XPathNavigator OID_HL7_IT_codeSystem_esenzioni_regionali , System.Xml.XPath.XPathNavigator OID_HL7_IT_codice_regionale_mmg , System.Xml.XPath.XPathNavigator OID_HL7_IT_codice_fiscale , System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni , System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_section_Prescrizioni , System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_section_Esenzioni , System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_section_Esenzioni , System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto , System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_richiesta_trasporto , System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili , System.Xml.XPath.XPathNavigator codice_LOINC_relativo_a_presidi_e_ausili , System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa , System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_riabilitativa , System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero , System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_di_ricovero , System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica , System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_specialistica , System.Xml.XPath.XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica , System.Xml.XPath.XPathNavigator codice_LOINC_relativo_alla_prescrizione_farmaceutica , System.Xml.XPath.XPathNavigator catalogo_accertamenti_versione , System.Xml.XPath.XPathNavigator catalogo_accertamenti_nome , System.Xml.XPath.XPathNavigator descrizione_generatore_identificativo_impegnativa , System.Xml.XPath.XPathNavigator id_univoco_delle_revisioni , System.Xml.XPath.XPathNavigator id_univoco_del_documento , System.Xml.XPath.XPathNavigator nome_regione , System.Xml.XPath.XPathNavigator codice_asl_di_convenzione , System.Xml.XPath.XPathNavigator codice_regione_di_convenzione , System.Xml.XPath.XPathNavigator assistito_provincia , System.Xml.XPath.XPathNavigator assistito_asl) {
+        System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
+        if (System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(codice_esenzione.Value).Length > 0) {
+            output.WriteStartElement("p", "component", "urn:hl7-org:v3epre");
+            output.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
+            output.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("p", "section", "urn:hl7-org:v3epre");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("p", "code", "urn:hl7-org:v3epre");
+            output.WriteStartAttributeUnchecked("code");
+            output.WriteStringUnchecked(codice_LOINC_relativo_a_section_Esenzioni.Value);
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("displayName");
+            output.WriteStringUnchecked(descrizione_del_codice_LOINC_relativo_a_section_Esenzioni.Value);
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("codeSystem");
+            output.WriteStringUnchecked("2.16.840.1.113883.6.1");
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("codeSystemName");
+            output.WriteStringUnchecked("LOINC");
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("codeSystemVersion");
+            output.WriteStringUnchecked("2.19");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteEndElementUnchecked("p", "code", "urn:hl7-org:v3epre");
+            output.WriteStartElementUnchecked("p", "title", "urn:hl7-org:v3epre");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Esenzioni");
+            output.WriteEndElementUnchecked("p", "title", "urn:hl7-org:v3epre");
+            output.WriteStartElementUnchecked("p", "text", "urn:hl7-org:v3epre");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("p", "content", "urn:hl7-org:v3epre");
+            output.WriteStartAttributeUnchecked("ID");
+            output.WriteStringUnchecked("esenzione");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked(descrizione_mw_esenzione.Value);
+            output.WriteEndElementUnchecked("p", "content", "urn:hl7-org:v3epre");
+            output.WriteEndElementUnchecked("p", "text", "urn:hl7-org:v3epre");
+            output.WriteStartElementUnchecked("p", "entry", "urn:hl7-org:v3epre");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("p", "act", "urn:hl7-org:v3epre");
+            output.WriteStartAttributeUnchecked("classCode");
+            output.WriteStringUnchecked("ACT");
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("moodCode");
+            output.WriteStringUnchecked("EVN");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("p", "code", "urn:hl7-org:v3epre");
+            output.WriteStartAttributeUnchecked("code");
+            output.WriteStringUnchecked(codice_esenzione.Value);
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("codeSystem");
+            output.WriteStringUnchecked(codesystem_esenzione.Value);
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("displayName");
+            output.WriteStringUnchecked(descrizione_mw_esenzione.Value);
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            if (System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(codice_regionale_esenzione.Value).Length > 0 && !string.Equals(codice_regionale_esenzione.Value, codice_esenzione.Value)) {
+                output.WriteStartElementUnchecked("p", "translation", "urn:hl7-org:v3epre");
+                output.WriteStartAttributeUnchecked("code");
+                output.WriteStringUnchecked(codice_regionale_esenzione.Value);
+                output.WriteEndAttributeUnchecked();
+                output.WriteStartAttributeUnchecked("codeSystem");
+                output.WriteStringUnchecked(OID_HL7_IT_codeSystem_esenzioni_regionali.Value);
+                output.WriteEndAttributeUnchecked();
+                output.StartElementContentUnchecked();
+                output.WriteEndElementUnchecked("p", "translation", "urn:hl7-org:v3epre");
+            }
+            output.WriteEndElementUnchecked("p", "code", "urn:hl7-org:v3epre");
+            output.WriteStartElementUnchecked("p", "text", "urn:hl7-org:v3epre");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("p", "reference", "urn:hl7-org:v3epre");
+            output.WriteStartAttributeUnchecked("value");
+            output.WriteStringUnchecked("#esenzione");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteEndElementUnchecked("p", "reference", "urn:hl7-org:v3epre");
+            output.WriteEndElementUnchecked("p", "text", "urn:hl7-org:v3epre");
+            output.WriteEndElementUnchecked("p", "act", "urn:hl7-org:v3epre");
+            output.WriteEndElementUnchecked("p", "entry", "urn:hl7-org:v3epre");
+            output.WriteEndElementUnchecked("p", "section", "urn:hl7-org:v3epre");
+            output.WriteEndElement();
+        }
+        ComponentePrescrizioni(runtime, source, assistito_asl, assistito_provincia, codice_regione_di_convenzione, codice_asl_di_convenzione, nome_regione, id_univoco_del_documento, id_univoco_delle_revisioni, descrizione_generatore_identificativo_impegnativa, catalogo_accertamenti_nome, catalogo_accertamenti_versione, codice_LOINC_relativo_alla_prescrizione_farmaceutica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, OID_HL7_IT_codice_fiscale, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_codeSystem_note_AIFA, tipologia_della_prescrizione_codice, tipologia_della_prescrizione_descrizione, tipologia_della_ricetta_codice, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_amb_dom, urgenza_della_prestazione_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_translation_descrizione, confidentiality_code, data_compilazione, ora_compilazione, offset_rispetto_ora_di_greenwich, medico_codice_regionale_mmg, medico_codice_fiscale, referring_doctor_contratto, code_specializzazione, code_specializzazione_displayname, titolare_codice_fiscale, tipo_impegnativa, sintesi, motivo, oscurata, DescrizioneDiagnosi, CodDiagnosi, tipo_di_prescrizione, is_trasporto, piano_AIFA, assistito_regione, barcode, riquadro_numero_esenzione, codice_mw_esenzione, descrizione_mw_esenzione, otto_per_regione, codice_regionale_esenzione, codice_nazionale_esenzione, codice_esenzione, codesystem_esenzione);
+    }
 }
