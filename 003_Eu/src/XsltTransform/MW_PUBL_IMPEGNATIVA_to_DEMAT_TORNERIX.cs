@@ -5,7 +5,7 @@
  * parameter for. Neither step reads, tests or alters a setting. The one change is order: the
  * leading runtime, br and catalogue arguments keep their slots, and the remaining 81 settings are
  * handed on in exact reverse. Warning CS1591, raised for public members lacking XML documentation
- * comments, is suppressed from here until the matching restore after the namespace.
+ * comments, is suppressed from here until the matching restore after the class.
  */
 #pragma warning disable 1591
 

@@ -4,12 +4,7 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
-using System;
-using System.Xml;
 using System.Xml.Schema;
-using System.Xml.XPath;
-using System.Xml.Xsl;
-using System.Xml.Xsl.Runtime;
 
 public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
 {
