@@ -5,7 +5,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		output.StartElementContentUnchecked();
 		int[] doctorPath = new int[] { 4, 12, 20, 14, 7, 19 };
 		int[] comparedPath;
-		if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(codRegione.Value, "070")) {
+		if(string.Equals(codRegione.Value, "070")) {
 			comparedPath = new int[] { 4, 12, 18, 14, 7, 19 };
 		} else {
 			comparedPath = new int[] { 4, 12, 13, 14, 7, 19 };
@@ -26,7 +26,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		output.WriteStartElementLocalName("CodASLAo");
 		output.StartElementContentUnchecked();
 		string codAsl;
-		if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(codRegione.Value, "200")) {
+		if(string.Equals(codRegione.Value, "200")) {
 			codAsl = "201";
 		} else {
 			codAsl = FirstValueOnPath(runtime, context, 4, 12, 13, 14, 15, 16, 21);
@@ -36,7 +36,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		output.WriteStartElementLocalName("CodStruttura");
 		output.StartElementContentUnchecked();
 		string codStruttura;
-		if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(codRegione.Value, "070")) {
+		if(string.Equals(codRegione.Value, "070")) {
 			codStruttura = global::System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(FirstValueOnPath(runtime, context, 4, 12, 18, 14, 22));
 		} else {
 			codStruttura = global::System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(FirstValueOnPath(runtime, context, 4, 12, 13, 14, 22));
@@ -44,7 +44,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		output.WriteStringUnchecked(codStruttura);
 		output.WriteEndElement();
 		string contratto;
-		if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(codRegione.Value, "070")) {
+		if(string.Equals(codRegione.Value, "070")) {
 			contratto = global::System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(FirstValueOnPath(runtime, context, 4, 12, 18, 14, 23));
 		} else {
 			contratto = global::System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(FirstValueOnPath(runtime, context, 4, 12, 13, 14, 23));
@@ -58,17 +58,17 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		output.StartElementContentUnchecked();
 		string contratto = referring_doctor_contratto.Value;
 		string specializzazione;
-		if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(contratto, "PLS")) {
+		if(string.Equals(contratto, "PLS")) {
 			specializzazione = "P";
-		} else if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(contratto, "MCA")) {
+		} else if(string.Equals(contratto, "MCA")) {
 			specializzazione = "G";
-		} else if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(contratto, "MSP")) {
+		} else if(string.Equals(contratto, "MSP")) {
 			specializzazione = "C";
-		} else if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(contratto, "MSA")) {
+		} else if(string.Equals(contratto, "MSA")) {
 			specializzazione = "A";
-		} else if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(contratto, "MTI")) {
+		} else if(string.Equals(contratto, "MTI")) {
 			specializzazione = "X";
-		} else if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(contratto, "MSZ")) {
+		} else if(string.Equals(contratto, "MSZ")) {
 			specializzazione = "Z";
 		} else {
 			specializzazione = "F";
@@ -76,23 +76,23 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		output.WriteStringUnchecked(specializzazione);
 		output.WriteEndElement();
 		runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
-		if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(codRegione.Value, "150")) {
+		if(string.Equals(codRegione.Value, "150")) {
 			global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence firstNodes = new global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence();
 			foreach(global::System.Xml.XPath.XPathNavigator node in NodesOnPath(runtime, context, 4, 0, 2, 24)) {
 				firstNodes.AddClone(node);
 			}
-			MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.l(runtime, firstNodes, "#");
+			MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.Query18(runtime, firstNodes, "#");
 		} else {
 			output.WriteStringUnchecked(string.Empty);
 		}
 		global::System.Xml.XPath.XPathNavigator firstFragment = runtime.EndRtfConstruction(out output);
 		runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
-		if(global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(codRegione.Value, "150")) {
+		if(string.Equals(codRegione.Value, "150")) {
 			global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence secondNodes = new global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence();
 			foreach(global::System.Xml.XPath.XPathNavigator node in NodesOnPath(runtime, context, 4, 0, 2, 24)) {
 				secondNodes.AddClone(node);
 			}
-			MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.m(runtime, secondNodes, "#");
+			MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.Query19(runtime, secondNodes, "#");
 		} else {
 			output.WriteStringUnchecked(FirstValueOnPath(runtime, context, 4, 0, 2, 24));
 		}
@@ -100,7 +100,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 	}
 
 	private static global::System.Collections.Generic.List<global::System.Xml.XPath.XPathNavigator> NodesOnPath(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, params int[] names) {
-		global::System.Xml.XPath.XPathNavigator root = global::System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(null, context);
+		global::System.Xml.XPath.XPathNavigator root = SyncToNavigator(null, context);
 		root.MoveToRoot();
 		global::System.Collections.Generic.List<global::System.Xml.XPath.XPathNavigator> found = new global::System.Collections.Generic.List<global::System.Xml.XPath.XPathNavigator>();
 		CollectNodesOnPath(runtime, root, names, 0, found);
@@ -129,7 +129,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		global::System.Collections.Generic.List<global::System.Xml.XPath.XPathNavigator> rightNodes = NodesOnPath(runtime, context, rightPath);
 		foreach(global::System.Xml.XPath.XPathNavigator left in leftNodes) {
 			foreach(global::System.Xml.XPath.XPathNavigator right in rightNodes) {
-				if(!global::System.Xml.Xsl.Runtime.XsltFunctions.StrEquals(left.Value, right.Value)) {
+				if(!string.Equals(left.Value, right.Value)) {
 					return true;
 				}
 			}

@@ -4,7 +4,6 @@
 ///  Compiled XSLT representation of:
 ///  file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl
 /// </summary>
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
 public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
     
     private static void s(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator current, global::System.Xml.XPath.XPathNavigator codice_pacc, global::System.Xml.XPath.XPathNavigator motivo, global::System.Xml.XPath.XPathNavigator io_id_paziente, global::System.Xml.XPath.XPathNavigator codRegione, global::System.Xml.XPath.XPathNavigator referring_doctor_contratto) {
@@ -94,7 +93,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
     private static string FindPatientField(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, string patientId, int fieldNameIndex) {
         global::System.Xml.XPath.XPathNavigator root = null;
         global::System.Xml.XPath.XPathNavigator idAttribute = null;
-        root = global::System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+        root = SyncToNavigator(root, context);
         root.MoveToRoot();
         global::System.Xml.Xsl.Runtime.ElementContentIterator level1 = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
         level1.Create(root, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
@@ -105,7 +104,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 global::System.Xml.Xsl.Runtime.ElementContentIterator patients = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
                 patients.Create(level2.Current, runtime.GetAtomizedName(6), runtime.GetAtomizedName(1));
                 while (patients.MoveNext()) {
-                    idAttribute = global::System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(idAttribute, patients.Current);
+                    idAttribute = SyncToNavigator(idAttribute, patients.Current);
                     if (idAttribute.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1)) && string.Equals(idAttribute.Value, patientId)) {
                         global::System.Xml.Xsl.Runtime.ElementContentIterator details = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
                         details.Create(patients.Current, runtime.GetAtomizedName(7), runtime.GetAtomizedName(1));

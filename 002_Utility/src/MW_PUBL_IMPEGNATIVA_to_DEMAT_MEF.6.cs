@@ -38,7 +38,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
       System.Xml.Xsl.Runtime.ElementContentIterator valueIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
 
       bool proprietaPresente = false;
-      rootNav = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(rootNav, _input);
+      rootNav = SyncToNavigator(rootNav, _input);
       rootNav.MoveToRoot();
       groupIterator.Create(rootNav, _rt.GetAtomizedName(4), _rt.GetAtomizedName(1));
       while (!proprietaPresente && groupIterator.MoveNext())
@@ -49,7 +49,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
           parameterIterator.Create(entryIterator.Current, _rt.GetAtomizedName(6), _rt.GetAtomizedName(1));
           while (!proprietaPresente && parameterIterator.MoveNext())
           {
-            attributeNav = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attributeNav, parameterIterator.Current);
+            attributeNav = SyncToNavigator(attributeNav, parameterIterator.Current);
             if (!attributeNav.MoveToAttribute(_rt.GetAtomizedName(3), _rt.GetAtomizedName(1)) || !string.Equals(attributeNav.Value, io_id_paziente.Value))
               continue;
             sectionIterator.Create(parameterIterator.Current, _rt.GetAtomizedName(67), _rt.GetAtomizedName(1));
@@ -70,7 +70,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
 
       string valoreProvincia = "";
       bool provinciaTrovata = false;
-      rootNav = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(rootNav, _input);
+      rootNav = SyncToNavigator(rootNav, _input);
       rootNav.MoveToRoot();
       groupIterator.Create(rootNav, _rt.GetAtomizedName(4), _rt.GetAtomizedName(1));
       while (!provinciaTrovata && groupIterator.MoveNext())
@@ -81,7 +81,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
           parameterIterator.Create(entryIterator.Current, _rt.GetAtomizedName(6), _rt.GetAtomizedName(1));
           while (!provinciaTrovata && parameterIterator.MoveNext())
           {
-            attributeNav = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attributeNav, parameterIterator.Current);
+            attributeNav = SyncToNavigator(attributeNav, parameterIterator.Current);
             if (!attributeNav.MoveToAttribute(_rt.GetAtomizedName(3), _rt.GetAtomizedName(1)) || !string.Equals(attributeNav.Value, io_id_paziente.Value))
               continue;
             sectionIterator.Create(parameterIterator.Current, _rt.GetAtomizedName(sectionIndex), _rt.GetAtomizedName(1));
@@ -105,7 +105,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
 
       string valoreAsl = "";
       bool aslTrovata = false;
-      rootNav = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(rootNav, _input);
+      rootNav = SyncToNavigator(rootNav, _input);
       rootNav.MoveToRoot();
       groupIterator.Create(rootNav, _rt.GetAtomizedName(4), _rt.GetAtomizedName(1));
       while (!aslTrovata && groupIterator.MoveNext())
@@ -116,7 +116,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
           parameterIterator.Create(entryIterator.Current, _rt.GetAtomizedName(6), _rt.GetAtomizedName(1));
           while (!aslTrovata && parameterIterator.MoveNext())
           {
-            attributeNav = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attributeNav, parameterIterator.Current);
+            attributeNav = SyncToNavigator(attributeNav, parameterIterator.Current);
             if (!attributeNav.MoveToAttribute(_rt.GetAtomizedName(3), _rt.GetAtomizedName(1)) || !string.Equals(attributeNav.Value, io_id_paziente.Value))
               continue;
             sectionIterator.Create(parameterIterator.Current, _rt.GetAtomizedName(sectionIndex), _rt.GetAtomizedName(1));

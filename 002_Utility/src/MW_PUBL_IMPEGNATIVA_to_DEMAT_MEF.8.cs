@@ -77,7 +77,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
           XmlQueryOutput codeOutput = output;
           string code = null;
           if (string.Equals(codRegione.Value, "180")) {
-            XPathNavigator regionRoot = XmlQueryRuntime.SyncToNavigator(null, document);
+            XPathNavigator regionRoot = SyncToNavigator(null, document);
             regionRoot.MoveToRoot();
             string regionText = "";
             bool regionFound = false;
@@ -100,7 +100,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
               }
             }
             if (XsltFunctions.Contains(regionText, " *")) {
-              XPathNavigator starRoot = XmlQueryRuntime.SyncToNavigator(null, document);
+              XPathNavigator starRoot = SyncToNavigator(null, document);
               starRoot.MoveToRoot();
               string starText = "";
               bool starFound = false;
@@ -126,7 +126,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
           }
           if (code == null) {
-            XPathNavigator plainRoot = XmlQueryRuntime.SyncToNavigator(null, document);
+            XPathNavigator plainRoot = SyncToNavigator(null, document);
             plainRoot.MoveToRoot();
             string plainText = "";
             bool plainFound = false;
@@ -156,7 +156,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         XmlQueryRuntime callRuntime = runtime;
         XPathNavigator callDocument = document;
         runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
-        XPathNavigator checkRoot = XmlQueryRuntime.SyncToNavigator(null, document);
+        XPathNavigator checkRoot = SyncToNavigator(null, document);
         checkRoot.MoveToRoot();
         bool hasNote = false;
         XPathNavigator checkIdNavigator = null;
@@ -169,7 +169,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             ElementContentIterator checkPrescriptionElements = default(ElementContentIterator);
             checkPrescriptionElements.Create(checkListElements.Current, runtime.GetAtomizedName(53), runtime.GetAtomizedName(1));
             while (!hasNote && checkPrescriptionElements.MoveNext()) {
-              checkIdNavigator = XmlQueryRuntime.SyncToNavigator(checkIdNavigator, checkPrescriptionElements.Current);
+              checkIdNavigator = SyncToNavigator(checkIdNavigator, checkPrescriptionElements.Current);
               if (checkIdNavigator.MoveToAttribute(runtime.GetAtomizedName(89), runtime.GetAtomizedName(1)) && string.Equals(checkIdNavigator.Value, io_id_prescrizione.Value)) {
                 ElementContentIterator checkNoteElements = default(ElementContentIterator);
                 checkNoteElements.Create(checkPrescriptionElements.Current, runtime.GetAtomizedName(116), runtime.GetAtomizedName(1));
@@ -186,7 +186,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
           XmlQueryOutput noteOutput = output;
           string noteText;
           if (string.Equals(substitutionCode.Value, "")) {
-            XPathNavigator noteRoot = XmlQueryRuntime.SyncToNavigator(null, document);
+            XPathNavigator noteRoot = SyncToNavigator(null, document);
             noteRoot.MoveToRoot();
             noteText = "";
             bool noteFound = false;
@@ -200,7 +200,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 ElementContentIterator notePrescriptionElements = default(ElementContentIterator);
                 notePrescriptionElements.Create(noteListElements.Current, runtime.GetAtomizedName(53), runtime.GetAtomizedName(1));
                 while (!noteFound && notePrescriptionElements.MoveNext()) {
-                  noteIdNavigator = XmlQueryRuntime.SyncToNavigator(noteIdNavigator, notePrescriptionElements.Current);
+                  noteIdNavigator = SyncToNavigator(noteIdNavigator, notePrescriptionElements.Current);
                   if (noteIdNavigator.MoveToAttribute(runtime.GetAtomizedName(89), runtime.GetAtomizedName(1))) {
                     if (string.Equals(noteIdNavigator.Value, io_id_prescrizione.Value)) {
                       ElementContentIterator noteElements = default(ElementContentIterator);
@@ -217,7 +217,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
           }
           else {
             string separator = " - ";
-            XPathNavigator suffixRoot = XmlQueryRuntime.SyncToNavigator(null, document);
+            XPathNavigator suffixRoot = SyncToNavigator(null, document);
             suffixRoot.MoveToRoot();
             string suffixText = "";
             bool suffixFound = false;
@@ -231,7 +231,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 ElementContentIterator suffixPrescriptionElements = default(ElementContentIterator);
                 suffixPrescriptionElements.Create(suffixListElements.Current, runtime.GetAtomizedName(53), runtime.GetAtomizedName(1));
                 while (!suffixFound && suffixPrescriptionElements.MoveNext()) {
-                  suffixIdNavigator = XmlQueryRuntime.SyncToNavigator(suffixIdNavigator, suffixPrescriptionElements.Current);
+                  suffixIdNavigator = SyncToNavigator(suffixIdNavigator, suffixPrescriptionElements.Current);
                   if (suffixIdNavigator.MoveToAttribute(runtime.GetAtomizedName(89), runtime.GetAtomizedName(1))) {
                     if (string.Equals(suffixIdNavigator.Value, io_id_prescrizione.Value)) {
                       ElementContentIterator suffixNoteElements = default(ElementContentIterator);

@@ -31,7 +31,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
     {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartRoot();
-        bc(runtime, runtime.ExternalContext.DefaultDataSource);
+        ApplyBuiltInTemplates(runtime, runtime.ExternalContext.DefaultDataSource);
         output.WriteEndRoot();
     }
 
@@ -343,7 +343,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         Query13(runtime2, prefisso, sequenceThis);
     }
 
-    private static void Query15(XmlQueryRuntime runtime, IList<XPathNavigator> str)
+    private static void i(XmlQueryRuntime runtime, IList<XPathNavigator> str)
     {
         XmlQueryOutput output = runtime.Output;
         Query16(runtime, "", XmlILStorageConverter.NavigatorsToItems(str));

@@ -1,12 +1,10 @@
 #pragma warning disable 1591
 
-namespace Eu.Teltaza.GarneNo.Utility {
     using System;
     using System.Xml.Xsl;
     using System.Xml.Xsl.Runtime;
     using System.Collections.Generic;
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
     public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         
         private static void an(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode, System.Xml.XPath.XPathNavigator var_codice_nomenclatore_tariffario, System.Xml.XPath.XPathNavigator var_io_id_prescrizione, System.Xml.XPath.XPathNavigator var_nota_cuf_2, System.Xml.XPath.XPathNavigator var_nota_cuf_1, System.Xml.XPath.XPathNavigator var_marca_urg, System.Xml.XPath.XPathNavigator var_farmaci_lista_56, System.Xml.XPath.XPathNavigator var_opzione_icd9, System.Xml.XPath.XPathNavigator var_diagnosi, System.Xml.XPath.XPathNavigator var_marca_r, System.Xml.XPath.XPathNavigator var_marca_non_esente, System.Xml.XPath.XPathNavigator var_tipo_impegnativa, System.Xml.XPath.XPathNavigator var_tipo_indirizzo, System.Xml.XPath.XPathNavigator var_codice_pacc, System.Xml.XPath.XPathNavigator var_motivo, System.Xml.XPath.XPathNavigator var_io_id_paziente, System.Xml.XPath.XPathNavigator var_codRegione, System.Xml.XPath.XPathNavigator var_referring_doctor_contratto, System.Xml.XPath.XPathNavigator var_testata_2, System.Xml.XPath.XPathNavigator var_codEsenzione, System.Xml.XPath.XPathNavigator var_farmaci_lista_antibiotici, System.Xml.XPath.XPathNavigator var_farmaci_stampa_icd9, System.Xml.XPath.XPathNavigator var_urgenza, System.Xml.XPath.XPathNavigator var_marca_sra_s, System.Xml.XPath.XPathNavigator var_marca_sra_r, System.Xml.XPath.XPathNavigator var_marca_sra, System.Xml.XPath.XPathNavigator var_marca_urg_b, System.Xml.XPath.XPathNavigator var_marca_urg_d, System.Xml.XPath.XPathNavigator var_marca_urg_p, System.Xml.XPath.XPathNavigator var_marca_urg_u, System.Xml.XPath.XPathNavigator var_tipo_accesso_pngla, System.Xml.XPath.XPathNavigator var_tipo_accesso) {
@@ -327,6 +325,5 @@ namespace Eu.Teltaza.GarneNo.Utility {
             aq(runtime, contextNode, var_solo_principio_attivo, var_motivo_per_non_sostituibile, var_non_sostituibile, var_nome_prescrizione, var_codice_nomenclatore_tariffario, var_io_id_prescrizione, var_nota_cuf, var_num_riga, var_nota_cuf_2, var_nota_cuf_1, var_marca_urg, var_farmaci_lista_56, var_opzione_icd9, var_diagnosi, var_marca_r, var_marca_non_esente, var_tipo_impegnativa, var_tipo_indirizzo, var_codice_pacc, var_motivo, var_io_id_paziente, var_codRegione, var_referring_doctor_contratto, var_testata_2, var_codEsenzione, var_farmaci_lista_antibiotici, var_farmaci_stampa_icd9, var_urgenza, var_marca_sra_s, var_marca_sra_r, var_marca_sra, var_marca_urg_b, var_marca_urg_d, var_marca_urg_p, var_marca_urg_u);
         }
     }
-}
 
 #pragma warning restore 1591
