@@ -73,6 +73,26 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         t(runtime, current, packageCode, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc);
     }
     
+    private static void t(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator current, global::System.Xml.XPath.XPathNavigator testata_2, global::System.Xml.XPath.XPathNavigator referring_doctor_contratto, global::System.Xml.XPath.XPathNavigator codRegione, global::System.Xml.XPath.XPathNavigator io_id_paziente, global::System.Xml.XPath.XPathNavigator motivo, global::System.Xml.XPath.XPathNavigator codice_pacc) {
+        global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
+        global::System.Xml.XPath.XPathNavigator tipo_indirizzo = runtime.TextRtfConstruction(FindPatientField(runtime, current, io_id_paziente.Value, 29), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        int addressNameIndex = string.Equals(tipo_indirizzo.Value, "R") ? 30 : 33;
+        string street = FindPatientAddressField(runtime, current, io_id_paziente.Value, addressNameIndex, 32);
+        output.WriteStartElementLocalName("Indirizzo");
+        global::System.Xml.Xsl.Runtime.ElementContentIterator flags = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
+        flags.Create(current, runtime.GetAtomizedName(34), runtime.GetAtomizedName(1));
+        bool writeIndirizzo = false;
+        while (!writeIndirizzo && flags.MoveNext()) {
+            writeIndirizzo = !string.Equals(flags.Current.Value, "true");
+        }
+        if (writeIndirizzo) {
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked(string.Concat(street, " ", FindPatientAddressField(runtime, current, io_id_paziente.Value, addressNameIndex, 35)));
+        }
+        output.WriteEndElement();
+        u(runtime, current, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2);
+    }
+    
     private static string FirstChildValue(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, int localNameIndex) {
         global::System.Xml.Xsl.Runtime.ElementContentIterator children = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
         children.Create(context, runtime.GetAtomizedName(localNameIndex), runtime.GetAtomizedName(1));
@@ -113,6 +133,46 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                             field.Create(details.Current, runtime.GetAtomizedName(fieldNameIndex), runtime.GetAtomizedName(1));
                             if (field.MoveNext()) {
                                 return field.Current.Value;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        return "";
+    }
+    
+    private static string FindPatientAddressField(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, string patientId, int addressNameIndex, int fieldNameIndex) {
+        global::System.Xml.XPath.XPathNavigator root = null;
+        global::System.Xml.XPath.XPathNavigator idAttribute = null;
+        root = SyncToNavigator(root, context);
+        root.MoveToRoot();
+        global::System.Xml.Xsl.Runtime.ElementContentIterator level1 = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
+        level1.Create(root, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
+        while (level1.MoveNext()) {
+            global::System.Xml.Xsl.Runtime.ElementContentIterator level2 = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
+            level2.Create(level1.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
+            while (level2.MoveNext()) {
+                global::System.Xml.Xsl.Runtime.ElementContentIterator patients = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
+                patients.Create(level2.Current, runtime.GetAtomizedName(6), runtime.GetAtomizedName(1));
+                while (patients.MoveNext()) {
+                    idAttribute = SyncToNavigator(idAttribute, patients.Current);
+                    if (idAttribute.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1)) && string.Equals(idAttribute.Value, patientId)) {
+                        global::System.Xml.Xsl.Runtime.ElementContentIterator details = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
+                        details.Create(patients.Current, runtime.GetAtomizedName(7), runtime.GetAtomizedName(1));
+                        while (details.MoveNext()) {
+                            global::System.Xml.Xsl.Runtime.ElementContentIterator addresses = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
+                            addresses.Create(details.Current, runtime.GetAtomizedName(addressNameIndex), runtime.GetAtomizedName(1));
+                            while (addresses.MoveNext()) {
+                                global::System.Xml.Xsl.Runtime.ElementContentIterator items = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
+                                items.Create(addresses.Current, runtime.GetAtomizedName(31), runtime.GetAtomizedName(1));
+                                while (items.MoveNext()) {
+                                    global::System.Xml.Xsl.Runtime.ElementContentIterator field = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
+                                    field.Create(items.Current, runtime.GetAtomizedName(fieldNameIndex), runtime.GetAtomizedName(1));
+                                    if (field.MoveNext()) {
+                                        return field.Current.Value;
+                                    }
+                                }
                             }
                         }
                     }
