@@ -653,4 +653,56 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         // ----
         z(runtime, bd, var3_rtf, var1_rtf, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
     }
+
+    private static void z(XmlQueryRuntime runtime, 
+        XPathNavigator bd, 
+        XPathNavigator farmaci_stampa_icd9, 
+        XPathNavigator farmaci_lista_antibiotici, 
+        XPathNavigator codEsenzione, 
+        XPathNavigator testata_2, 
+        XPathNavigator referring_doctor_contratto, 
+        XPathNavigator codRegione, 
+        XPathNavigator io_id_paziente, 
+        XPathNavigator motivo, 
+        XPathNavigator codice_pacc, 
+        XPathNavigator tipo_indirizzo, 
+        XPathNavigator tipo_impegnativa, 
+        XPathNavigator marca_non_esente, 
+        XPathNavigator marca_r, 
+        XPathNavigator diagnosi, 
+        XPathNavigator opzione_icd9, 
+        XPathNavigator farmaci_lista_56
+    ) {
+        XmlQueryOutput output = runtime.Output;
+        // The first problem's ICD-9 code and text, wanted when the prescription is not F or one of its
+        // drugs needs the diagnosis printed ($farmaci_stampa_icd9).
+        bool icd9 = !string.Equals(tipo_impegnativa.Value, "F") || string.Equals(farmaci_stampa_icd9.Value, "true");
+        // <CodDiagnosi>...</CodDiagnosi>
+        output.WriteStartElementLocalName("CodDiagnosi");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(icd9 ? FirstValueOnPath(runtime, bd, 4, 59, 60, 61) : "");
+        output.WriteEndElement();
+        // <DescrizioneDiagnosi>...</DescrizioneDiagnosi>
+        output.WriteStartElementLocalName("DescrizioneDiagnosi");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(!string.Equals(diagnosi.Value, "") ? diagnosi.Value : icd9 ? FirstValueOnPath(runtime, bd, 4, 59, 60, 62) : "");
+        output.WriteEndElement();
+        // <DataCompilazione>...</DataCompilazione>
+        output.WriteStartElementLocalName("DataCompilazione");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(XsltFunctions.NormalizeSpace(string.Concat(FirstValueOnPath(runtime, bd, 4, 12, 63), " ", FirstValueOnPath(runtime, bd, 4, 12, 64))));
+        output.WriteEndElement();
+        // <TipoVisita>...</TipoVisita>
+        output.WriteStartElementLocalName("TipoVisita");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(FirstChildValue(runtime, bd, 65));
+        output.WriteEndElement();
+        // <DispReg>...</DispReg>
+        output.WriteStartElementLocalName("DispReg");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(FirstChildValue(runtime, bd, 66));
+        output.WriteEndElement();
+        // ----
+        ab(runtime, bd, farmaci_stampa_icd9, farmaci_lista_antibiotici, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
+    }
 }
