@@ -266,4 +266,84 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
     output.WriteEndElement();
     ae(_rt, _input, classePriorita, farmaci_lista_56, opzione_icd9, diagnosi, marca_r, marca_non_esente, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione, farmaci_lista_antibiotici, farmaci_stampa_icd9, urgenza, marca_sra_s, marca_sra_r, marca_sra, marca_urg_b, marca_urg_d, marca_urg_p, marca_urg_u);
   }
+
+  private static void ae(System.Xml.Xsl.Runtime.XmlQueryRuntime _rt, System.Xml.XPath.XPathNavigator _input, System.Xml.XPath.XPathNavigator marca_urg, System.Xml.XPath.XPathNavigator farmaci_lista_56, System.Xml.XPath.XPathNavigator opzione_icd9, System.Xml.XPath.XPathNavigator diagnosi, System.Xml.XPath.XPathNavigator marca_r, System.Xml.XPath.XPathNavigator marca_non_esente, System.Xml.XPath.XPathNavigator tipo_impegnativa, System.Xml.XPath.XPathNavigator tipo_indirizzo, System.Xml.XPath.XPathNavigator codice_pacc, System.Xml.XPath.XPathNavigator motivo, System.Xml.XPath.XPathNavigator io_id_paziente, System.Xml.XPath.XPathNavigator codRegione, System.Xml.XPath.XPathNavigator referring_doctor_contratto, System.Xml.XPath.XPathNavigator testata_2, System.Xml.XPath.XPathNavigator codEsenzione, System.Xml.XPath.XPathNavigator farmaci_lista_antibiotici, System.Xml.XPath.XPathNavigator farmaci_stampa_icd9, System.Xml.XPath.XPathNavigator urgenza, System.Xml.XPath.XPathNavigator marca_sra_s, System.Xml.XPath.XPathNavigator marca_sra_r, System.Xml.XPath.XPathNavigator marca_sra, System.Xml.XPath.XPathNavigator marca_urg_b, System.Xml.XPath.XPathNavigator marca_urg_d, System.Xml.XPath.XPathNavigator marca_urg_p, System.Xml.XPath.XPathNavigator marca_urg_u)
+  {
+    System.Xml.Xsl.Runtime.XmlQueryOutput output = _rt.Output;
+    bool assistitoEstero = false;
+    foreach (string codiceRicetta in new string[] { "EE", "UE", "NE", "NX" })
+    {
+      System.Xml.Xsl.Runtime.ElementContentIterator ricettaIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
+      ricettaIterator.Create(_input, _rt.GetAtomizedName(26), _rt.GetAtomizedName(1));
+      while (!assistitoEstero && ricettaIterator.MoveNext())
+        assistitoEstero = string.Equals(ricettaIterator.Current.Value, codiceRicetta);
+    }
+    string[] elementiEstero = { "StatoEstero", "IstituzCompetente", "NumIdentPers", "NumIdentTess", "DataNascitaEstero", "DataScadTess" };
+    int[] campiEstero = { 78, 79, 80, 81, 82, 83 };
+    for (int campo = 0; campo < campiEstero.Length; campo++)
+    {
+      output.WriteStartElementLocalName(elementiEstero[campo]);
+      output.StartElementContentUnchecked();
+      output.WriteStringUnchecked(assistitoEstero ? FindPatientField(_rt, _input, io_id_paziente.Value, campiEstero[campo]) : "");
+      output.WriteEndElement();
+    }
+    System.Xml.Xsl.Runtime.ElementContentIterator notaIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
+    notaIterator.Create(_input, _rt.GetAtomizedName(84), _rt.GetAtomizedName(1));
+    System.Xml.XPath.XPathNavigator nota_cuf_1 = _rt.TextRtfConstruction(notaIterator.MoveNext() ? notaIterator.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+    notaIterator.Create(_input, _rt.GetAtomizedName(85), _rt.GetAtomizedName(1));
+    System.Xml.XPath.XPathNavigator nota_cuf_2 = _rt.TextRtfConstruction(notaIterator.MoveNext() ? notaIterator.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+    output.WriteStartElementLocalName("ElencoDettagliPrescrizioni");
+    output.StartElementContentUnchecked();
+    double num_riga = 0;
+    System.Xml.Xsl.Runtime.ElementContentIterator listIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
+    System.Xml.Xsl.Runtime.ElementContentIterator rowIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
+    System.Xml.Xsl.Runtime.ElementContentIterator nameIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
+    System.Xml.XPath.XPathNavigator attributeNav = null;
+    listIterator.Create(_input, _rt.GetAtomizedName(86), _rt.GetAtomizedName(1));
+    while (listIterator.MoveNext())
+    {
+      rowIterator.Create(listIterator.Current, _rt.GetAtomizedName(87), _rt.GetAtomizedName(1));
+      while (rowIterator.MoveNext())
+      {
+        System.Xml.XPath.XPathNavigator row = rowIterator.Current.Clone();
+        num_riga++;
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence nome_prescrizione = new System.Xml.Xsl.Runtime.XmlQueryNodeSequence();
+        nameIterator.Create(row, _rt.GetAtomizedName(88), _rt.GetAtomizedName(1));
+        while (nameIterator.MoveNext())
+          nome_prescrizione.AddClone(nameIterator.Current);
+        attributeNav = SyncToNavigator(attributeNav, row);
+        System.Xml.XPath.XPathNavigator io_id_prescrizione = _rt.TextRtfConstruction(attributeNav.MoveToAttribute(_rt.GetAtomizedName(89), _rt.GetAtomizedName(1)) ? attributeNav.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        string codice = "";
+        if (string.Equals(tipo_impegnativa.Value, "A"))
+          codice = FindPrescriptionValue(_rt, row, 43, 44, 90, io_id_prescrizione);
+        else if (string.Equals(tipo_impegnativa.Value, "V"))
+          codice = FindPrescriptionValue(_rt, row, 91, 92, 90, io_id_prescrizione);
+        System.Xml.XPath.XPathNavigator codice_nomenclatore_tariffario = _rt.TextRtfConstruction(codice, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        output.WriteStartElementLocalName("DettaglioPrescrizione");
+        output.StartElementContentUnchecked();
+        output.WriteStartElementLocalName("CodProdPrest");
+        output.StartElementContentUnchecked();
+        if (string.Equals(tipo_impegnativa.Value, "F"))
+          output.WriteStringUnchecked(FindPrescriptionValue(_rt, row, 52, 53, 95, io_id_prescrizione));
+        else if (!System.Xml.Xsl.Runtime.XsltFunctions.StartsWith(codice, "MW") && !System.Xml.Xsl.Runtime.XsltFunctions.StartsWith(codice, "DRG"))
+          output.WriteStringUnchecked(codice);
+        output.WriteEndElement();
+        // A test item with no nomenclature code is known by its catalogue code alone: al writes that line.
+        if (string.Equals(tipo_impegnativa.Value, "A") && string.Equals(codice, ""))
+        {
+          al(_rt, row, codice_nomenclatore_tariffario, io_id_prescrizione, nota_cuf_2, nota_cuf_1, marca_urg, farmaci_lista_56, opzione_icd9, diagnosi, marca_r, marca_non_esente, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione, farmaci_lista_antibiotici, farmaci_stampa_icd9, urgenza, marca_sra_s, marca_sra_r, marca_sra, marca_urg_b, marca_urg_d, marca_urg_p, marca_urg_u);
+        }
+        else
+        {
+          System.Xml.XPath.XPathNavigator nota_cuf = num_riga == 1 ? nota_cuf_1 : num_riga == 2 ? nota_cuf_2 : _rt.TextRtfConstruction("", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+          System.Xml.XPath.XPathNavigator non_sostituibile = _rt.TextRtfConstruction(FindPrescriptionValue(_rt, row, 52, 53, 99, io_id_prescrizione), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+          System.Xml.XPath.XPathNavigator motivo_per_non_sostituibile = _rt.TextRtfConstruction(FindPrescriptionValue(_rt, row, 52, 53, 100, io_id_prescrizione), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+          System.Xml.XPath.XPathNavigator solo_principio_attivo = _rt.TextRtfConstruction(FindPrescriptionValue(_rt, row, 52, 53, 97, io_id_prescrizione), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+          ao(_rt, row, solo_principio_attivo, motivo_per_non_sostituibile, non_sostituibile, nome_prescrizione, codice_nomenclatore_tariffario, io_id_prescrizione, nota_cuf, num_riga, nota_cuf_2, nota_cuf_1, marca_urg, farmaci_lista_56, opzione_icd9, diagnosi, marca_r, marca_non_esente, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione, farmaci_lista_antibiotici, farmaci_stampa_icd9, urgenza, marca_sra_s, marca_sra_r, marca_sra, marca_urg_b, marca_urg_d, marca_urg_p, marca_urg_u);
+        }
+        output.WriteEndElement();
+      }
+    }
+    output.WriteEndElement();
+  }
 }
