@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Xsl;
 
-// Usage: dotnet run --project example -- mef <input.xml>
+// Usage: dotnet run --project example -- mef|tornerix <input.xml>
 // Writes the transform of the input document to standard output.
 class Program
 {
@@ -9,7 +9,7 @@ class Program
     {
         if (args.Length != 2)
         {
-            Console.Error.WriteLine("usage: Example mef <input.xml>");
+            Console.Error.WriteLine("usage: Example mef|tornerix <input.xml>");
             return 2;
         }
         Type stylesheet;
@@ -17,6 +17,9 @@ class Program
         {
             case "mef":
                 stylesheet = typeof(MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF);
+                break;
+            case "tornerix":
+                stylesheet = typeof(MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX);
                 break;
             default:
                 Console.Error.WriteLine("unknown stylesheet: " + args[0]);
