@@ -1,9 +1,8 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Xml;
-using System.Xml.Xsl;
 using Xunit;
+using static Sample;
 
 public class MefTests
 {
@@ -11,35 +10,7 @@ public class MefTests
     const string Patient = "pazienti/paziente/anagrafica/";
     const string Prescription = "impegnative/impegnativa/";
 
-    // The sample document holding only its impegnativa of the given kind (F, A or V).
-    static XmlDocument Input(string kind)
-    {
-        XmlDocument input = new XmlDocument();
-        input.Load(Path.Combine(AppContext.BaseDirectory, "data", "impegnativa.xml"));
-        foreach (XmlNode other in input.SelectNodes("/*/impegnative/impegnativa[tipo_impegnativa!='" + kind + "']"))
-        {
-            other.ParentNode.RemoveChild(other);
-        }
-        return input;
-    }
-
-    static XmlDocument Set(XmlDocument input, string path, string value)
-    {
-        input.SelectSingleNode("/mw_publ_impegnativa/" + path).InnerText = value;
-        return input;
-    }
-
-    static XmlElement Transform(XmlDocument input)
-    {
-        XslCompiledTransform transform = new XslCompiledTransform();
-        transform.Load(typeof(MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF));
-        XmlDocument output = new XmlDocument();
-        using (XmlWriter writer = output.CreateNavigator().AppendChild())
-        {
-            transform.Transform(input, writer);
-        }
-        return output.DocumentElement;
-    }
+    static XmlElement Transform(XmlDocument input) => Sample.Transform(typeof(MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF), input).DocumentElement;
 
     // The values of the named child elements of node, each in brackets.
     static string Fields(XmlNode node, string names) =>

@@ -1,9 +1,8 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Xml;
-using System.Xml.Xsl;
 using Xunit;
+using static Sample;
 
 public class TornerixTests
 {
@@ -18,35 +17,7 @@ public class TornerixTests
         return ns;
     }
 
-    // The sample document holding only its impegnativa of the given kind (F, A or V).
-    static XmlDocument Input(string kind)
-    {
-        XmlDocument input = new XmlDocument();
-        input.Load(Path.Combine(AppContext.BaseDirectory, "data", "impegnativa.xml"));
-        foreach (XmlNode other in input.SelectNodes("/*/impegnative/impegnativa[tipo_impegnativa!='" + kind + "']"))
-        {
-            other.ParentNode.RemoveChild(other);
-        }
-        return input;
-    }
-
-    static XmlDocument Set(XmlDocument input, string path, string value)
-    {
-        input.SelectSingleNode("/mw_publ_impegnativa/" + path).InnerText = value;
-        return input;
-    }
-
-    static XmlDocument Transform(XmlDocument input)
-    {
-        XslCompiledTransform transform = new XslCompiledTransform();
-        transform.Load(typeof(MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX));
-        XmlDocument output = new XmlDocument();
-        using (XmlWriter writer = output.CreateNavigator().AppendChild())
-        {
-            transform.Transform(input, writer);
-        }
-        return output;
-    }
+    static XmlDocument Transform(XmlDocument input) => Sample.Transform(typeof(MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX), input);
 
     static string Text(XmlNode node, string xpath) => node.SelectSingleNode(xpath, Ns)?.InnerText;
 

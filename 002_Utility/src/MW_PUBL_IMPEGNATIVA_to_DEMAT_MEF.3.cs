@@ -143,39 +143,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
     }
     
     private static string FindPatientAddressField(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, string patientId, int addressNameIndex, int fieldNameIndex) {
-        global::System.Xml.XPath.XPathNavigator root = null;
-        global::System.Xml.XPath.XPathNavigator idAttribute = null;
-        root = SyncToNavigator(root, context);
-        root.MoveToRoot();
-        global::System.Xml.Xsl.Runtime.ElementContentIterator level1 = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
-        level1.Create(root, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
-        while (level1.MoveNext()) {
-            global::System.Xml.Xsl.Runtime.ElementContentIterator level2 = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
-            level2.Create(level1.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
-            while (level2.MoveNext()) {
-                global::System.Xml.Xsl.Runtime.ElementContentIterator patients = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
-                patients.Create(level2.Current, runtime.GetAtomizedName(6), runtime.GetAtomizedName(1));
-                while (patients.MoveNext()) {
-                    idAttribute = SyncToNavigator(idAttribute, patients.Current);
-                    if (idAttribute.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1)) && string.Equals(idAttribute.Value, patientId)) {
-                        global::System.Xml.Xsl.Runtime.ElementContentIterator details = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
-                        details.Create(patients.Current, runtime.GetAtomizedName(7), runtime.GetAtomizedName(1));
-                        while (details.MoveNext()) {
-                            global::System.Xml.Xsl.Runtime.ElementContentIterator addresses = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
-                            addresses.Create(details.Current, runtime.GetAtomizedName(addressNameIndex), runtime.GetAtomizedName(1));
-                            while (addresses.MoveNext()) {
-                                global::System.Xml.Xsl.Runtime.ElementContentIterator items = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
-                                items.Create(addresses.Current, runtime.GetAtomizedName(31), runtime.GetAtomizedName(1));
-                                while (items.MoveNext()) {
-                                    global::System.Xml.Xsl.Runtime.ElementContentIterator field = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
-                                    field.Create(items.Current, runtime.GetAtomizedName(fieldNameIndex), runtime.GetAtomizedName(1));
-                                    if (field.MoveNext()) {
-                                        return field.Current.Value;
-                                    }
-                                }
-                            }
-                        }
-                    }
+        foreach (global::System.Xml.XPath.XPathNavigator patient in NodesOnPath(runtime, context, 4, 5, 6)) {
+            if (string.Equals(patient.GetAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1)), patientId)) {
+                global::System.Collections.Generic.List<global::System.Xml.XPath.XPathNavigator> found = new global::System.Collections.Generic.List<global::System.Xml.XPath.XPathNavigator>();
+                CollectNodesOnPath(runtime, patient, new int[] { 7, addressNameIndex, 31, fieldNameIndex }, 0, found);
+                if (found.Count > 0) {
+                    return found[0].Value;
                 }
             }
         }
