@@ -7,7 +7,6 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 
     static private void aw(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator assistito_asl, XPathNavigator assistito_provincia, XPathNavigator codice_regione_di_convenzione, XPathNavigator codice_asl_di_convenzione, XPathNavigator nome_regione, XPathNavigator id_univoco_del_documento, XPathNavigator id_univoco_delle_revisioni, XPathNavigator descrizione_generatore_identificativo_impegnativa, XPathNavigator catalogo_accertamenti_nome, XPathNavigator catalogo_accertamenti_versione, XPathNavigator codice_LOINC_relativo_alla_prescrizione_farmaceutica, XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, XPathNavigator codice_LOINC_relativo_alla_prescrizione_specialistica, XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, XPathNavigator codice_LOINC_relativo_alla_prescrizione_di_ricovero, XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, XPathNavigator codice_LOINC_relativo_alla_prescrizione_riabilitativa, XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, XPathNavigator codice_LOINC_relativo_a_presidi_e_ausili, XPathNavigator descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, XPathNavigator codice_LOINC_relativo_a_richiesta_trasporto, XPathNavigator descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, XPathNavigator codice_LOINC_relativo_a_section_Esenzioni, XPathNavigator descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, XPathNavigator codice_LOINC_relativo_a_section_Prescrizioni, XPathNavigator descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, XPathNavigator OID_HL7_IT_codice_fiscale, XPathNavigator OID_HL7_IT_codice_regionale_mmg, XPathNavigator OID_HL7_IT_codeSystem_esenzioni_regionali, XPathNavigator OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, XPathNavigator codeSystemVersion_catalogo_prestazioni_specialistiche, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_riabilitative, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, XPathNavigator OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, XPathNavigator identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, XPathNavigator OID_HL7_IT_codeSystem_note_AIFA, XPathNavigator tipologia_della_prescrizione_codice, XPathNavigator tipologia_della_prescrizione_descrizione, XPathNavigator tipologia_della_ricetta_codice, XPathNavigator tipologia_della_ricetta_descrizione, XPathNavigator tipologia_della_ricetta_amb_dom, XPathNavigator urgenza_della_prestazione_codice, XPathNavigator urgenza_della_prestazione_descrizione, XPathNavigator urgenza_della_prestazione_translation_codice, XPathNavigator urgenza_della_prestazione_translation_descrizione, XPathNavigator confidentiality_code, XPathNavigator data_compilazione, XPathNavigator ora_compilazione, XPathNavigator offset_rispetto_ora_di_greenwich, XPathNavigator medico_codice_regionale_mmg, XPathNavigator medico_codice_fiscale, XPathNavigator referring_doctor_contratto, XPathNavigator code_specializzazione, XPathNavigator code_specializzazione_displayname, XPathNavigator titolare_codice_fiscale, XPathNavigator tipo_impegnativa, XPathNavigator sintesi, XPathNavigator motivo, XPathNavigator oscurata, XPathNavigator DescrizioneDiagnosi, XPathNavigator CodDiagnosi, XPathNavigator tipo_di_prescrizione, XPathNavigator is_trasporto, XPathNavigator piano_AIFA, XPathNavigator assistito_regione, XPathNavigator barcode, XPathNavigator riquadro_numero_esenzione, XPathNavigator codice_mw_esenzione, XPathNavigator descrizione_mw_esenzione, XPathNavigator otto_per_regione, XPathNavigator codice_regionale_esenzione, XPathNavigator codice_nazionale_esenzione, XPathNavigator codice_esenzione, XPathNavigator codesystem_esenzione) {
         string baseUri = @"file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl";
-        string hl7Namespace = @"urn:hl7-org:v3epre";
         XmlQueryOutput output = runtime.Output;
         int counter = 0;
         ElementContentIterator catalogs = default(ElementContentIterator);
@@ -63,58 +62,7 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                 XPathNavigator secondValue = runtime.TextRtfConstruction(LookupInGrandparent(runtime, service, new int[] { 30, 31 }, 87, secondKey.Value, 32), baseUri);
                 XPathNavigator accessCode = runtime.TextRtfConstruction(FirstChildValue(runtime, service, 109), baseUri);
 
-                output.WriteStartElement(@"p", @"entry", hl7Namespace);
-                output.WriteNamespaceDeclarationUnchecked(@"", @"urn:hl7-org:v3");
-                output.WriteNamespaceDeclarationUnchecked(@"xsi", @"http://www.w3.org/2001/XMLSchema-instance");
-                output.WriteStartElement(@"p", @"observation", hl7Namespace);
-                WriteAttribute(output, @"classCode", @"OBS");
-                WriteAttribute(output, @"moodCode", @"RQO");
-                output.StartElementContentUnchecked();
-
-                output.WriteStartElementUnchecked(@"p", @"code", hl7Namespace);
-                WriteAttribute(output, @"code", catalogCode.Value);
-                WriteAttribute(output, @"codeSystem", OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche.Value);
-                WriteAttribute(output, @"codeSystemName", @"Catalogo Regione Tornerix");
-                WriteAttribute(output, @"codeSystemVersion", codeSystemVersion_catalogo_prestazioni_specialistiche.Value);
-                WriteAttribute(output, @"displayName", displayName.Value);
-                output.StartElementContentUnchecked();
-                output.WriteStartElementUnchecked(@"p", @"originalText", hl7Namespace);
-                output.StartElementContentUnchecked();
-                output.WriteStartElementUnchecked(@"p", @"reference", hl7Namespace);
-                WriteAttribute(output, @"value", reference.Value);
-                output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked(@"p", @"reference", hl7Namespace);
-                output.WriteEndElementUnchecked(@"p", @"originalText", hl7Namespace);
-                output.WriteStartElementUnchecked(@"p", @"translation", hl7Namespace);
-                WriteAttribute(output, @"code", regionalCode.Value);
-                WriteAttribute(output, @"codeSystem", @"2.16.840.1.113883.2.9.2.90.6.12");
-                WriteAttribute(output, @"codeSystemName", @"Nomenclatore Regione Tornerix");
-                WriteAttribute(output, @"codeSystemVersion", @"-");
-                output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked(@"p", @"translation", hl7Namespace);
-                output.WriteEndElementUnchecked(@"p", @"code", hl7Namespace);
-
-                if (urgenza_della_prestazione_codice.Value.Length > 0) {
-                    output.WriteStartElementUnchecked(@"p", @"priorityCode", hl7Namespace);
-                    WriteAttribute(output, @"code", urgenza_della_prestazione_codice.Value);
-                    WriteAttribute(output, @"codeSystem", @"2.16.840.1.113883.5.7");
-                    WriteAttribute(output, @"codeSystemName", @"Act Priority");
-                    WriteAttribute(output, @"displayName", urgenza_della_prestazione_descrizione.Value);
-                    output.StartElementContentUnchecked();
-                    output.WriteStartElementUnchecked(@"p", @"translation", hl7Namespace);
-                    WriteAttribute(output, @"codeSystemName", @"Priorita'' Ricetta");
-                    WriteAttribute(output, @"code", urgenza_della_prestazione_translation_codice.Value);
-                    WriteAttribute(output, @"codeSystem", @"2.16.840.1.113883.2.9.5.2.3");
-                    WriteAttribute(output, @"displayName", urgenza_della_prestazione_translation_descrizione.Value);
-                    output.StartElementContentUnchecked();
-                    output.WriteEndElementUnchecked(@"p", @"translation", hl7Namespace);
-                    output.WriteEndElementUnchecked(@"p", @"priorityCode", hl7Namespace);
-                }
-
-                output.WriteStartElementUnchecked(@"p", @"repeatNumber", hl7Namespace);
-                WriteAttribute(output, @"value", repeatNumber.Value);
-                output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked(@"p", @"repeatNumber", hl7Namespace);
+                WriteEntryStart(output, reference, regionalCode, catalogCode, displayName, repeatNumber, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, urgenza_della_prestazione_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_translation_descrizione);
 
                 XPathNavigator accessDescription = runtime.TextRtfConstruction(string.Equals(accessCode.Value, @"1") ? @"Primo Accesso" : string.Equals(accessCode.Value, @"0") ? @"Altra tipologia di Accesso" : @"", baseUri);
                 XPathNavigator fixedCode = runtime.TextRtfConstruction(@"799.9", baseUri);
@@ -164,7 +112,6 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 
     static private void az(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator assistito_asl, XPathNavigator assistito_provincia, XPathNavigator codice_regione_di_convenzione, XPathNavigator codice_asl_di_convenzione, XPathNavigator nome_regione, XPathNavigator id_univoco_del_documento, XPathNavigator id_univoco_delle_revisioni, XPathNavigator descrizione_generatore_identificativo_impegnativa, XPathNavigator catalogo_accertamenti_nome, XPathNavigator catalogo_accertamenti_versione, XPathNavigator codice_LOINC_relativo_alla_prescrizione_farmaceutica, XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, XPathNavigator codice_LOINC_relativo_alla_prescrizione_specialistica, XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, XPathNavigator codice_LOINC_relativo_alla_prescrizione_di_ricovero, XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, XPathNavigator codice_LOINC_relativo_alla_prescrizione_riabilitativa, XPathNavigator descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, XPathNavigator codice_LOINC_relativo_a_presidi_e_ausili, XPathNavigator descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, XPathNavigator codice_LOINC_relativo_a_richiesta_trasporto, XPathNavigator descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, XPathNavigator codice_LOINC_relativo_a_section_Esenzioni, XPathNavigator descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, XPathNavigator codice_LOINC_relativo_a_section_Prescrizioni, XPathNavigator descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, XPathNavigator OID_HL7_IT_codice_fiscale, XPathNavigator OID_HL7_IT_codice_regionale_mmg, XPathNavigator OID_HL7_IT_codeSystem_esenzioni_regionali, XPathNavigator OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, XPathNavigator codeSystemVersion_catalogo_prestazioni_specialistiche, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_riabilitative, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, XPathNavigator codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, XPathNavigator OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, XPathNavigator identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, XPathNavigator OID_HL7_IT_codeSystem_note_AIFA, XPathNavigator tipologia_della_prescrizione_codice, XPathNavigator tipologia_della_prescrizione_descrizione, XPathNavigator tipologia_della_ricetta_codice, XPathNavigator tipologia_della_ricetta_descrizione, XPathNavigator tipologia_della_ricetta_amb_dom, XPathNavigator urgenza_della_prestazione_codice, XPathNavigator urgenza_della_prestazione_descrizione, XPathNavigator urgenza_della_prestazione_translation_codice, XPathNavigator urgenza_della_prestazione_translation_descrizione, XPathNavigator confidentiality_code, XPathNavigator data_compilazione, XPathNavigator ora_compilazione, XPathNavigator offset_rispetto_ora_di_greenwich, XPathNavigator medico_codice_regionale_mmg, XPathNavigator medico_codice_fiscale, XPathNavigator referring_doctor_contratto, XPathNavigator code_specializzazione, XPathNavigator code_specializzazione_displayname, XPathNavigator titolare_codice_fiscale, XPathNavigator tipo_impegnativa, XPathNavigator sintesi, XPathNavigator motivo, XPathNavigator oscurata, XPathNavigator DescrizioneDiagnosi, XPathNavigator CodDiagnosi, XPathNavigator tipo_di_prescrizione, XPathNavigator is_trasporto, XPathNavigator piano_AIFA, XPathNavigator assistito_regione, XPathNavigator barcode, XPathNavigator riquadro_numero_esenzione, XPathNavigator codice_mw_esenzione, XPathNavigator descrizione_mw_esenzione, XPathNavigator otto_per_regione, XPathNavigator codice_regionale_esenzione, XPathNavigator codice_nazionale_esenzione, XPathNavigator codice_esenzione, XPathNavigator codesystem_esenzione) {
         string baseUri = @"file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl";
-        string hl7Namespace = @"urn:hl7-org:v3epre";
         XmlQueryOutput output = runtime.Output;
         XPathNavigator empty = runtime.TextRtfConstruction(@"", baseUri);
         int counter = 0;
@@ -189,58 +136,7 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                 XPathNavigator secondValue = runtime.TextRtfConstruction(LookupInGrandparent(runtime, service, new int[] { 30, 31 }, 87, secondKey.Value, 32), baseUri);
                 XPathNavigator accessCode = runtime.TextRtfConstruction(FirstChildValue(runtime, service, 109), baseUri);
 
-                output.WriteStartElement(@"p", @"entry", hl7Namespace);
-                output.WriteNamespaceDeclarationUnchecked(@"", @"urn:hl7-org:v3");
-                output.WriteNamespaceDeclarationUnchecked(@"xsi", @"http://www.w3.org/2001/XMLSchema-instance");
-                output.WriteStartElement(@"p", @"observation", hl7Namespace);
-                WriteAttribute(output, @"classCode", @"OBS");
-                WriteAttribute(output, @"moodCode", @"RQO");
-                output.StartElementContentUnchecked();
-
-                output.WriteStartElementUnchecked(@"p", @"code", hl7Namespace);
-                WriteAttribute(output, @"code", catalogCode.Value);
-                WriteAttribute(output, @"codeSystem", OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche.Value);
-                WriteAttribute(output, @"codeSystemName", @"Catalogo Regione Tornerix");
-                WriteAttribute(output, @"codeSystemVersion", codeSystemVersion_catalogo_prestazioni_specialistiche.Value);
-                WriteAttribute(output, @"displayName", displayName.Value);
-                output.StartElementContentUnchecked();
-                output.WriteStartElementUnchecked(@"p", @"originalText", hl7Namespace);
-                output.StartElementContentUnchecked();
-                output.WriteStartElementUnchecked(@"p", @"reference", hl7Namespace);
-                WriteAttribute(output, @"value", reference.Value);
-                output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked(@"p", @"reference", hl7Namespace);
-                output.WriteEndElementUnchecked(@"p", @"originalText", hl7Namespace);
-                output.WriteStartElementUnchecked(@"p", @"translation", hl7Namespace);
-                WriteAttribute(output, @"code", regionalCode.Value);
-                WriteAttribute(output, @"codeSystem", @"2.16.840.1.113883.2.9.2.90.6.12");
-                WriteAttribute(output, @"codeSystemName", @"Nomenclatore Regione Tornerix");
-                WriteAttribute(output, @"codeSystemVersion", @"-");
-                output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked(@"p", @"translation", hl7Namespace);
-                output.WriteEndElementUnchecked(@"p", @"code", hl7Namespace);
-
-                if (urgenza_della_prestazione_codice.Value.Length > 0) {
-                    output.WriteStartElementUnchecked(@"p", @"priorityCode", hl7Namespace);
-                    WriteAttribute(output, @"code", urgenza_della_prestazione_codice.Value);
-                    WriteAttribute(output, @"codeSystem", @"2.16.840.1.113883.5.7");
-                    WriteAttribute(output, @"codeSystemName", @"Act Priority");
-                    WriteAttribute(output, @"displayName", urgenza_della_prestazione_descrizione.Value);
-                    output.StartElementContentUnchecked();
-                    output.WriteStartElementUnchecked(@"p", @"translation", hl7Namespace);
-                    WriteAttribute(output, @"codeSystemName", @"Priorita'' Ricetta");
-                    WriteAttribute(output, @"code", urgenza_della_prestazione_translation_codice.Value);
-                    WriteAttribute(output, @"codeSystem", @"2.16.840.1.113883.2.9.5.2.3");
-                    WriteAttribute(output, @"displayName", urgenza_della_prestazione_translation_descrizione.Value);
-                    output.StartElementContentUnchecked();
-                    output.WriteEndElementUnchecked(@"p", @"translation", hl7Namespace);
-                    output.WriteEndElementUnchecked(@"p", @"priorityCode", hl7Namespace);
-                }
-
-                output.WriteStartElementUnchecked(@"p", @"repeatNumber", hl7Namespace);
-                WriteAttribute(output, @"value", repeatNumber.Value);
-                output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked(@"p", @"repeatNumber", hl7Namespace);
+                WriteEntryStart(output, reference, regionalCode, catalogCode, displayName, repeatNumber, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, urgenza_della_prestazione_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_translation_descrizione);
 
                 XPathNavigator accessDescription = runtime.TextRtfConstruction(string.Equals(accessCode.Value, @"1") ? @"Primo Accesso" : string.Equals(accessCode.Value, @"0") ? @"Altra tipologia di Accesso" : @"", baseUri);
                 ba(runtime, accessDescription, accessCode, runtime.TextRtfConstruction(@"799.9", baseUri), secondValue, secondKey, mappedQuantity, repeatNumber, key, empty, empty, empty, empty, empty, displayName, catalogCode, regionalCode, reference, index, codesystem_esenzione, codice_esenzione, codice_nazionale_esenzione, codice_regionale_esenzione, otto_per_regione, descrizione_mw_esenzione, codice_mw_esenzione, riquadro_numero_esenzione, barcode, assistito_regione, piano_AIFA, is_trasporto, tipo_di_prescrizione, CodDiagnosi, DescrizioneDiagnosi, oscurata, motivo, sintesi, tipo_impegnativa, titolare_codice_fiscale, code_specializzazione_displayname, code_specializzazione, referring_doctor_contratto, medico_codice_fiscale, medico_codice_regionale_mmg, offset_rispetto_ora_di_greenwich, ora_compilazione, data_compilazione, confidentiality_code, urgenza_della_prestazione_translation_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_codice, tipologia_della_ricetta_amb_dom, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_codice, tipologia_della_prescrizione_descrizione, tipologia_della_prescrizione_codice, OID_HL7_IT_codeSystem_note_AIFA, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codice_fiscale, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_farmaceutica, catalogo_accertamenti_versione, catalogo_accertamenti_nome, descrizione_generatore_identificativo_impegnativa, id_univoco_delle_revisioni, id_univoco_del_documento, nome_regione, codice_asl_di_convenzione, codice_regione_di_convenzione, assistito_provincia, assistito_asl);
@@ -248,6 +144,63 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                 output.WriteEndElement();
             }
         }
+    }
+
+    // Opens the entry and observation of a requested service and writes its code, priority and repeat number.
+    static private void WriteEntryStart(XmlQueryOutput output, XPathNavigator reference, XPathNavigator regionalCode, XPathNavigator catalogCode, XPathNavigator displayName, XPathNavigator repeatNumber, XPathNavigator OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, XPathNavigator codeSystemVersion_catalogo_prestazioni_specialistiche, XPathNavigator urgenza_della_prestazione_codice, XPathNavigator urgenza_della_prestazione_descrizione, XPathNavigator urgenza_della_prestazione_translation_codice, XPathNavigator urgenza_della_prestazione_translation_descrizione) {
+        string hl7Namespace = @"urn:hl7-org:v3epre";
+        output.WriteStartElement(@"p", @"entry", hl7Namespace);
+        output.WriteNamespaceDeclarationUnchecked(@"", @"urn:hl7-org:v3");
+        output.WriteNamespaceDeclarationUnchecked(@"xsi", @"http://www.w3.org/2001/XMLSchema-instance");
+        output.WriteStartElement(@"p", @"observation", hl7Namespace);
+        WriteAttribute(output, @"classCode", @"OBS");
+        WriteAttribute(output, @"moodCode", @"RQO");
+        output.StartElementContentUnchecked();
+
+        output.WriteStartElementUnchecked(@"p", @"code", hl7Namespace);
+        WriteAttribute(output, @"code", catalogCode.Value);
+        WriteAttribute(output, @"codeSystem", OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche.Value);
+        WriteAttribute(output, @"codeSystemName", @"Catalogo Regione Tornerix");
+        WriteAttribute(output, @"codeSystemVersion", codeSystemVersion_catalogo_prestazioni_specialistiche.Value);
+        WriteAttribute(output, @"displayName", displayName.Value);
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked(@"p", @"originalText", hl7Namespace);
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked(@"p", @"reference", hl7Namespace);
+        WriteAttribute(output, @"value", reference.Value);
+        output.StartElementContentUnchecked();
+        output.WriteEndElementUnchecked(@"p", @"reference", hl7Namespace);
+        output.WriteEndElementUnchecked(@"p", @"originalText", hl7Namespace);
+        output.WriteStartElementUnchecked(@"p", @"translation", hl7Namespace);
+        WriteAttribute(output, @"code", regionalCode.Value);
+        WriteAttribute(output, @"codeSystem", @"2.16.840.1.113883.2.9.2.90.6.12");
+        WriteAttribute(output, @"codeSystemName", @"Nomenclatore Regione Tornerix");
+        WriteAttribute(output, @"codeSystemVersion", @"-");
+        output.StartElementContentUnchecked();
+        output.WriteEndElementUnchecked(@"p", @"translation", hl7Namespace);
+        output.WriteEndElementUnchecked(@"p", @"code", hl7Namespace);
+
+        if (urgenza_della_prestazione_codice.Value.Length > 0) {
+            output.WriteStartElementUnchecked(@"p", @"priorityCode", hl7Namespace);
+            WriteAttribute(output, @"code", urgenza_della_prestazione_codice.Value);
+            WriteAttribute(output, @"codeSystem", @"2.16.840.1.113883.5.7");
+            WriteAttribute(output, @"codeSystemName", @"Act Priority");
+            WriteAttribute(output, @"displayName", urgenza_della_prestazione_descrizione.Value);
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked(@"p", @"translation", hl7Namespace);
+            WriteAttribute(output, @"codeSystemName", @"Priorita'' Ricetta");
+            WriteAttribute(output, @"code", urgenza_della_prestazione_translation_codice.Value);
+            WriteAttribute(output, @"codeSystem", @"2.16.840.1.113883.2.9.5.2.3");
+            WriteAttribute(output, @"displayName", urgenza_della_prestazione_translation_descrizione.Value);
+            output.StartElementContentUnchecked();
+            output.WriteEndElementUnchecked(@"p", @"translation", hl7Namespace);
+            output.WriteEndElementUnchecked(@"p", @"priorityCode", hl7Namespace);
+        }
+
+        output.WriteStartElementUnchecked(@"p", @"repeatNumber", hl7Namespace);
+        WriteAttribute(output, @"value", repeatNumber.Value);
+        output.StartElementContentUnchecked();
+        output.WriteEndElementUnchecked(@"p", @"repeatNumber", hl7Namespace);
     }
 
     static private void WriteAttribute(XmlQueryOutput output, string localName, string value) {
