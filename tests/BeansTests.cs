@@ -96,6 +96,9 @@ public class BeansTests
         Assert.Equal("", t.ValueFromKey("sconosciuto"));
         t.SetValuey("quantita", "x");
         Assert.Equal("0", t.ValueFromKey("quantita"));
+        t.SetValuey("data_prescrizione", "[N/A]");
+        Assert.Null(t.DataPrecrizione);
+        Assert.Equal("[N/A]", t.ValueFromKey("data_prescrizione"));
     }
 
     [Fact]

@@ -303,8 +303,7 @@ namespace Beans
                 case "quantita": int q = 0; int.TryParse(value, out q); _quantita = q; break;
                 case "nota_cuf_assegnata": _nota_ssn = value; break;
                 case "data_prescrizione": DateTime dt;
-                    DateTime.TryParse(value, out dt);
-                    data_prescrizione = dt; break;
+                    data_prescrizione = DateTime.TryParse(value, out dt) ? dt : (DateTime?)null; break;
             }
         }
 
