@@ -360,7 +360,7 @@ namespace Beans
             {
                 foreach (int c in asciiString)
                 {
-                    hex += String.Format("{0:x2}", Convert.ToUInt32(c.ToString()));
+                    hex += String.Format("{0:x2}", Convert.ToByte(c));
                 }
             }
             catch
