@@ -273,7 +273,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             sequence3 = XmlQueryItemSequence.CreateOrReuse(sequence3, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(sString.Length), 0, runtime));
             if (library2.RelationalOperator(num2, sequence3, nLen))
             {
-                output.WriteString(XsltFunctions.SubstringBefore(sString, XsltConvert.ToString(nLen)));
+                output.WriteString(XsltFunctions.Substring(sString, 1.0, XsltConvert.ToDouble(nLen)));
             }
             else
             {
