@@ -1,5 +1,5 @@
 public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
-	private static void p(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, global::System.Xml.XPath.XPathNavigator codRegione, global::System.Xml.XPath.XPathNavigator io_id_paziente) {
+	private static void WriteCfMedico2(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, global::System.Xml.XPath.XPathNavigator codRegione, global::System.Xml.XPath.XPathNavigator io_id_paziente) {
 		global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 		output.WriteStartElementLocalName("CfMedico2");
 		output.StartElementContentUnchecked();
@@ -18,10 +18,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		}
 		output.WriteStringUnchecked(cfMedico);
 		output.WriteEndElement();
-		MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.q(runtime, context, io_id_paziente, codRegione);
+		MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.WriteCodAslAndStruttura(runtime, context, io_id_paziente, codRegione);
 	}
 
-	private static void q(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, global::System.Xml.XPath.XPathNavigator io_id_paziente, global::System.Xml.XPath.XPathNavigator codRegione) {
+	private static void WriteCodAslAndStruttura(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, global::System.Xml.XPath.XPathNavigator io_id_paziente, global::System.Xml.XPath.XPathNavigator codRegione) {
 		global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 		output.WriteStartElementLocalName("CodASLAo");
 		output.StartElementContentUnchecked();
@@ -49,10 +49,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		} else {
 			contratto = global::System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(FirstValueOnPath(runtime, context, 4, 12, 13, 14, 23));
 		}
-		MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.r(runtime, context, runtime.TextRtfConstruction(contratto, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), codRegione, io_id_paziente);
+		MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.WriteCodSpecializzazione(runtime, context, runtime.TextRtfConstruction(contratto, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), codRegione, io_id_paziente);
 	}
 
-	private static void r(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, global::System.Xml.XPath.XPathNavigator referring_doctor_contratto, global::System.Xml.XPath.XPathNavigator codRegione, global::System.Xml.XPath.XPathNavigator io_id_paziente) {
+	private static void WriteCodSpecializzazione(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, global::System.Xml.XPath.XPathNavigator referring_doctor_contratto, global::System.Xml.XPath.XPathNavigator codRegione, global::System.Xml.XPath.XPathNavigator io_id_paziente) {
 		global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 		output.WriteStartElementLocalName("CodSpecializzazione");
 		output.StartElementContentUnchecked();
@@ -96,7 +96,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		} else {
 			output.WriteStringUnchecked(FirstValueOnPath(runtime, context, 4, 0, 2, 24));
 		}
-		MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.s(runtime, context, firstFragment, runtime.EndRtfConstruction(out output), io_id_paziente, codRegione, referring_doctor_contratto);
+		MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.WriteHeaderAndPatientName(runtime, context, firstFragment, runtime.EndRtfConstruction(out output), io_id_paziente, codRegione, referring_doctor_contratto);
 	}
 
 	private static global::System.Collections.Generic.List<global::System.Xml.XPath.XPathNavigator> NodesOnPath(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, params int[] names) {

@@ -5,7 +5,7 @@ using System.Xml.XPath;
 
 public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 
-    private static void w(XmlQueryRuntime runtime, 
+    private static void WriteBrancaAndCodEsenzione(XmlQueryRuntime runtime, 
         XPathNavigator bd, 
         XPathNavigator tipo_impegnativa, 
         XPathNavigator tipo_indirizzo, 
@@ -255,11 +255,11 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         output.WriteEndElement();
         // ----
 
-        x(runtime, bd, var3_rtf, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa);
+        WriteNonEsenteAndReddito(runtime, bd, var3_rtf, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa);
     }
 
 
-    private static void x(XmlQueryRuntime runtime, 
+    private static void WriteNonEsenteAndReddito(XmlQueryRuntime runtime, 
         XPathNavigator bd, 
         XPathNavigator codEsenzione, 
         XPathNavigator testata_2, 
@@ -443,11 +443,11 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         XPathNavigator var5_rtf = runtime.EndRtfConstruction(out output);
         XmlQueryRuntime runtime_4 = runtime;
         iter_16.Create(bd, runtime.GetAtomizedName(57), runtime.GetAtomizedName(1));
-        y(runtime_1, bd, var7_rtf, var8_rtf, var5_rtf, runtime_4.TextRtfConstruction(iter_16.MoveNext() ? iter_16.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), var6_rtf, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione);
+        WriteCodDiagnosiStampa(runtime_1, bd, var7_rtf, var8_rtf, var5_rtf, runtime_4.TextRtfConstruction(iter_16.MoveNext() ? iter_16.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), var6_rtf, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione);
     }
 
 
-    private static void y(XmlQueryRuntime runtime, 
+    private static void WriteCodDiagnosiStampa(XmlQueryRuntime runtime, 
         XPathNavigator bd, 
         XPathNavigator farmaci_lista_56, 
         XPathNavigator opzione_icd9, 
@@ -651,10 +651,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
         }
         // ----
-        z(runtime, bd, var3_rtf, var1_rtf, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
+        WriteDiagnosisAndVisit(runtime, bd, var3_rtf, var1_rtf, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
     }
 
-    private static void z(XmlQueryRuntime runtime, 
+    private static void WriteDiagnosisAndVisit(XmlQueryRuntime runtime, 
         XPathNavigator bd, 
         XPathNavigator farmaci_stampa_icd9, 
         XPathNavigator farmaci_lista_antibiotici, 

@@ -6,7 +6,7 @@
 /// </summary>
 public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
     
-    private static void s(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator current, global::System.Xml.XPath.XPathNavigator codice_pacc, global::System.Xml.XPath.XPathNavigator motivo, global::System.Xml.XPath.XPathNavigator io_id_paziente, global::System.Xml.XPath.XPathNavigator codRegione, global::System.Xml.XPath.XPathNavigator referring_doctor_contratto) {
+    private static void WriteHeaderAndPatientName(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator current, global::System.Xml.XPath.XPathNavigator codice_pacc, global::System.Xml.XPath.XPathNavigator motivo, global::System.Xml.XPath.XPathNavigator io_id_paziente, global::System.Xml.XPath.XPathNavigator codRegione, global::System.Xml.XPath.XPathNavigator referring_doctor_contratto) {
         global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         global::System.Xml.XPath.XPathNavigator packageCode = runtime.TextRtfConstruction(
                     (string.Equals(codRegione.Value, "150") && codice_pacc.Value.Length > 0)
@@ -70,10 +70,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         string firstName = FindPatientField(runtime, current, io_id_paziente.Value, 28);
         output.WriteStringUnchecked(string.Concat(lastName, separator, firstName));
         output.WriteEndElement();
-        t(runtime, current, packageCode, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc);
+        WriteIndirizzo(runtime, current, packageCode, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc);
     }
     
-    private static void t(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator current, global::System.Xml.XPath.XPathNavigator testata_2, global::System.Xml.XPath.XPathNavigator referring_doctor_contratto, global::System.Xml.XPath.XPathNavigator codRegione, global::System.Xml.XPath.XPathNavigator io_id_paziente, global::System.Xml.XPath.XPathNavigator motivo, global::System.Xml.XPath.XPathNavigator codice_pacc) {
+    private static void WriteIndirizzo(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator current, global::System.Xml.XPath.XPathNavigator testata_2, global::System.Xml.XPath.XPathNavigator referring_doctor_contratto, global::System.Xml.XPath.XPathNavigator codRegione, global::System.Xml.XPath.XPathNavigator io_id_paziente, global::System.Xml.XPath.XPathNavigator motivo, global::System.Xml.XPath.XPathNavigator codice_pacc) {
         global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         global::System.Xml.XPath.XPathNavigator tipo_indirizzo = runtime.TextRtfConstruction(FindPatientField(runtime, current, io_id_paziente.Value, 29), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         int addressNameIndex = string.Equals(tipo_indirizzo.Value, "R") ? 30 : 33;
@@ -90,7 +90,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             output.WriteStringUnchecked(string.Concat(street, " ", FindPatientAddressField(runtime, current, io_id_paziente.Value, addressNameIndex, 35)));
         }
         output.WriteEndElement();
-        u(runtime, current, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2);
+        WriteCapAndCitta(runtime, current, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2);
     }
     
     private static string FirstChildValue(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context, int localNameIndex) {

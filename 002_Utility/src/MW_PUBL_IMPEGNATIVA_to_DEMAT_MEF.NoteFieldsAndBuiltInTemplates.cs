@@ -93,7 +93,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 isDocumentElement = parent.MoveToParent() && parent.NodeType == XPathNodeType.Root;
             }
             if (isDocumentElement) {
-                Query0(runtime, current);
+                WriteRicettaDemat(runtime, current);
                 return;
             }
             if ((1 << (int)current.NodeType & 508) == 0) {

@@ -3,8 +3,9 @@
  * walking from the document root down to the patient element whose attribute matches
  * io_id_paziente, then into its address data. OscuramDati, NumTessSasn, SocNavigaz,
  * TipoPrescrizione and AddonListTitolarePaziente are set from flags and values under the current
- * node. u writes the first two elements and calls v, which writes the rest and hands control on to
- * w, so the elements always come out in a fixed order. tipo_indirizzo chooses which address child
+ * node. WriteCapAndCitta writes the first two elements and calls WriteProvAndPatientFlags, which writes
+ * the rest and hands control on to WriteBrancaAndCodEsenzione, so the elements always come out in a
+ * fixed order. tipo_indirizzo chooses which address child
  * is searched, and each lookup keeps only the first match in document order, with an empty string
  * as the fallback.
  */
@@ -22,12 +23,14 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
 {
     
     /// <summary>
-    /// u writes Cap and Citta for the patient identified by io_id_paziente and then calls v with
+    /// WriteCapAndCitta writes Cap and Citta for the patient identified by io_id_paziente and then calls
+    /// WriteProvAndPatientFlags with
     /// every parameter. codice_pacc, motivo, codRegione, referring_doctor_contratto and testata_2
-    /// are only forwarded. v takes the same values in a different positional order, so any change
+    /// are only forwarded. WriteProvAndPatientFlags takes the same values in a different positional
+    /// order, so any change
     /// to either signature must keep the argument order at the call site in step.
     /// </summary>
-    private static void u(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator tipo_indirizzo, XPathNavigator codice_pacc, XPathNavigator motivo, XPathNavigator io_id_paziente, XPathNavigator codRegione, XPathNavigator referring_doctor_contratto, XPathNavigator testata_2)
+    private static void WriteCapAndCitta(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator tipo_indirizzo, XPathNavigator codice_pacc, XPathNavigator motivo, XPathNavigator io_id_paziente, XPathNavigator codRegione, XPathNavigator referring_doctor_contratto, XPathNavigator testata_2)
     {
         // Every iterator and navigator is declared up front and reused. Each Create call rebinds
         // an iterator to a new parent, so the nested loops below re-create the inner iterators
@@ -70,14 +73,15 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         ElementContentIterator cittaDomicileAddressIterator = new ElementContentIterator();
         ElementContentIterator cittaDomicileItemIterator = new ElementContentIterator();
         ElementContentIterator cittaDomicileValueIterator = new ElementContentIterator();
-        // All writes go to the runtime's single output, so the order of the Write calls across u,
-        // v and w is the order of the elements in the result.
+        // All writes go to the runtime's single output, so the order of the Write calls across
+        // WriteCapAndCitta, WriteProvAndPatientFlags and WriteBrancaAndCodEsenzione is the order of the
+        // elements in the result.
         XmlQueryOutput output = runtime.Output;
         // Cap is always opened and closed. It only receives text when the flag check passes;
         // otherwise it comes out as an empty element.
         output.WriteStartElementLocalName("Cap");
         // The child elements of current named by atomized names 34 (local name) and 1 (namespace)
-        // act as a flag that also drives OscuramDati in v.
+        // act as a flag that also drives OscuramDati in WriteProvAndPatientFlags.
         capFlagIterator.Create(current, runtime.GetAtomizedName(34), runtime.GetAtomizedName(1));
         bool writeCap = false;
         // writeCap becomes true as soon as any flag child has a value other than the exact string
@@ -322,18 +326,20 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         }
 
         output.WriteEndElement();
-        // The arguments are reordered here to match v's parameter list. All of them share the
-        // XPathNavigator type, so passing them in u's own order would compile and silently swap
+        // The arguments are reordered here to match WriteProvAndPatientFlags's parameter list. All of
+        // them share the
+        // XPathNavigator type, so passing them in WriteCapAndCitta's own order would compile and silently swap
         // values such as testata_2 and tipo_indirizzo.
-        v(runtime, current, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo);
+        WriteProvAndPatientFlags(runtime, current, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo);
     }
     
     /// <summary>
-    /// v writes Prov, OscuramDati, NumTessSasn, SocNavigaz, TipoPrescrizione and
-    /// AddonListTitolarePaziente in that order. It then builds a text fragment and calls w with the
+    /// WriteProvAndPatientFlags writes Prov, OscuramDati, NumTessSasn, SocNavigaz, TipoPrescrizione and
+    /// AddonListTitolarePaziente in that order. It then builds a text fragment and calls
+    /// WriteBrancaAndCodEsenzione with the
     /// parameters in yet another order.
     /// </summary>
-    private static void v(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator testata_2, XPathNavigator referring_doctor_contratto, XPathNavigator codRegione, XPathNavigator io_id_paziente, XPathNavigator motivo, XPathNavigator codice_pacc, XPathNavigator tipo_indirizzo)
+    private static void WriteProvAndPatientFlags(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator testata_2, XPathNavigator referring_doctor_contratto, XPathNavigator codRegione, XPathNavigator io_id_paziente, XPathNavigator motivo, XPathNavigator codice_pacc, XPathNavigator tipo_indirizzo)
     {
         ElementContentIterator provFlagIterator = new ElementContentIterator();
         ElementContentIterator provResidenceRootIterator = new ElementContentIterator();
@@ -634,14 +640,15 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         XmlQueryRuntime targetRuntime = runtime;
         XPathNavigator targetNavigator = current;
         XmlQueryRuntime rtfRuntime = runtime;
-        // The same children named by atomized name 41 that set TipoPrescrizione feed w, but here
+        // The same children named by atomized name 41 that set TipoPrescrizione feed
+        // WriteBrancaAndCodEsenzione, but here
         // only the first one is used, with no search for "F". Example: values "P","F" make
-        // TipoPrescrizione "F" while w receives "P".
+        // TipoPrescrizione "F" while WriteBrancaAndCodEsenzione receives "P".
         rtfValueIterator.Create(current, runtime.GetAtomizedName(41), runtime.GetAtomizedName(1));
         // The first child's value, or an empty string, is wrapped as a text fragment and passed to
-        // w in the third position. The other parameters follow w's own order, which differs from
-        // both u and v.
-        w(targetRuntime, targetNavigator, rtfRuntime.TextRtfConstruction(rtfValueIterator.MoveNext() ? rtfValueIterator.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2);
+        // WriteBrancaAndCodEsenzione in the third position. The other parameters follow its own order,
+        // which differs from both WriteCapAndCitta and WriteProvAndPatientFlags.
+        WriteBrancaAndCodEsenzione(targetRuntime, targetNavigator, rtfRuntime.TextRtfConstruction(rtfValueIterator.MoveNext() ? rtfValueIterator.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2);
     }
 }
 

@@ -35,7 +35,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         output.WriteEndRoot();
     }
 
-    private static void Query0(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void WriteRicettaDemat(XmlQueryRuntime runtime, XPathNavigator context)
     {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("RicettaDemat");
@@ -51,13 +51,13 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             iteratorThis2.Create(iteratorThis.Current, runtime.GetAtomizedName(2), runtime.GetAtomizedName(1));
             while (iteratorThis2.MoveNext())
             {
-                Query1(runtime, iteratorThis2.Current);
+                WriteContactsAndCodRegione(runtime, iteratorThis2.Current);
             }
         }
         output.WriteEndElement();
     }
 
-    private static void Query1(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void WriteContactsAndCodRegione(XmlQueryRuntime runtime, XPathNavigator context)
     {
         XmlQueryOutput output = runtime.Output;
         XmlQueryRuntime runtime2 = runtime;
@@ -252,7 +252,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked(navigator2.Value);
         output.WriteEndElement();
-        Query2(runtime, context, navigator2, navigator);
+        WriteDesRegione(runtime, context, navigator2, navigator);
     }
 
     private static void Query10(XmlQueryRuntime runtime, string sString, IList<XPathItem> nLen, IList<XPathItem> sChar)
@@ -425,7 +425,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         output2.WriteStringUnchecked(str2);
     }
 
-    private static void Query2(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator codRegione, XPathNavigator io_id_paziente)
+    private static void WriteDesRegione(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator codRegione, XPathNavigator io_id_paziente)
     {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("DesRegione");
@@ -535,10 +535,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             output.WriteStringUnchecked("Sardegna");
         }
         output.WriteEndElement();
-        Query3(runtime, context, io_id_paziente, codRegione);
+        WriteCfMedico1(runtime, context, io_id_paziente, codRegione);
     }
 
-    private static void Query3(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator io_id_paziente, XPathNavigator codRegione)
+    private static void WriteCfMedico1(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator io_id_paziente, XPathNavigator codRegione)
     {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("CfMedico1");
@@ -620,6 +620,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         }
         output2.WriteStringUnchecked(value ?? "");
         output.WriteEndElement();
-        p(runtime, context, codRegione, io_id_paziente);
+        WriteCfMedico2(runtime, context, codRegione, io_id_paziente);
     }
 }
