@@ -703,6 +703,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         output.WriteStringUnchecked(FirstChildValue(runtime, bd, 66));
         output.WriteEndElement();
         // ----
-        ab(runtime, bd, farmaci_stampa_icd9, farmaci_lista_antibiotici, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
+        WriteProvAndAslAssistito(runtime, bd, farmaci_stampa_icd9, farmaci_lista_antibiotici, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
     }
 }
