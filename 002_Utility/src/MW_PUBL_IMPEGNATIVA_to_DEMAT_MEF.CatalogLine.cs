@@ -25,7 +25,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 seqRTF.AddClone(descriptions.Current);
             }
         }
-        i(runtime, seqRTF);
+        FilterPrintable(runtime, seqRTF);
         seqOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).@Value);
         output.WriteEndElement();
         output.WriteStartElementLocalName("Quantita");

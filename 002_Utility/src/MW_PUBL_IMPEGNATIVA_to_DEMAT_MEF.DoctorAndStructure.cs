@@ -81,7 +81,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 			foreach(global::System.Xml.XPath.XPathNavigator node in NodesOnPath(runtime, context, 4, 0, 2, 24)) {
 				firstNodes.AddClone(node);
 			}
-			MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.Query18(runtime, firstNodes, "#");
+			MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.WriteBetweenSeparators(runtime, firstNodes, "#");
 		} else {
 			output.WriteStringUnchecked(string.Empty);
 		}
@@ -92,7 +92,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 			foreach(global::System.Xml.XPath.XPathNavigator node in NodesOnPath(runtime, context, 4, 0, 2, 24)) {
 				secondNodes.AddClone(node);
 			}
-			MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.Query19(runtime, secondNodes, "#");
+			MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.WriteBeforeSeparator(runtime, secondNodes, "#");
 		} else {
 			output.WriteStringUnchecked(FirstValueOnPath(runtime, context, 4, 0, 2, 24));
 		}

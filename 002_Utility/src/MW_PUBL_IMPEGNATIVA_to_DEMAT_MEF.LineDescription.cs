@@ -116,7 +116,7 @@
                     }
                     
                     
-                    i(runtime, descriptionSeq);
+                    FilterPrintable(runtime, descriptionSeq);
                     elementOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
                     output.WriteEndElement();
                 }
@@ -150,7 +150,7 @@
                         }
                         
                         
-                        i(runtime, descriptionSeq);
+                        FilterPrintable(runtime, descriptionSeq);
                         elementOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
                     }
                     
@@ -186,7 +186,7 @@
                             }
                             
                             
-                            i(runtime, descriptionSeq);
+                            FilterPrintable(runtime, descriptionSeq);
                             elementOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
                         }
                         
@@ -312,7 +312,7 @@
                     }
                     
                     descriptionSeq = XmlQueryNodeSequence.CreateOrReuse(descriptionSeq, runtime.TextRtfConstruction(descrText, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"));
-                    i(runtime, descriptionSeq);
+                    FilterPrintable(runtime, descriptionSeq);
                     elementOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
                     output.WriteEndElement();
                 }

@@ -21,7 +21,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		XmlQueryNodeSequence newChildren = XmlQueryNodeSequence.CreateOrReuse(null);
 		foreach (XPathNavigator note in PrescriptionChildren(ctx, current, io_id_prescrizione, 117))
 			newChildren.AddClone(note);
-		Query11(ctx, newChildren, "--", "");
+		ReplaceString(ctx, newChildren, "--", "");
 		XPathNavigator codiceTer = ctx.EndRtfConstruction(out output);
 
 		ctx.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
@@ -89,12 +89,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 		}
 		
 		ctx.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
-		Query14(ctx, nota_cuf);
+		FilterAlphanumeric(ctx, nota_cuf);
 		XPathNavigator notaCuf = ctx.EndRtfConstruction(out output);
 
 		ctx.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
 		XmlQueryNodeSequence nodeSequence = XmlQueryNodeSequence.CreateOrReuse(null, notaCuf);
-		Query11(ctx, nodeSequence, "X", "");
+		ReplaceString(ctx, nodeSequence, "X", "");
 		XPathNavigator notaProd = ctx.EndRtfConstruction(out output);
 
 		output.WriteStartElementLocalName("NotaProd");

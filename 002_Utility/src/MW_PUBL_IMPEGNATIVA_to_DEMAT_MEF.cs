@@ -255,7 +255,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         WriteDesRegione(runtime, context, navigator2, navigator);
     }
 
-    private static void Query10(XmlQueryRuntime runtime, string sString, IList<XPathItem> nLen, IList<XPathItem> sChar)
+    private static void PadString(XmlQueryRuntime runtime, string sString, IList<XPathItem> nLen, IList<XPathItem> sChar)
     {
         XmlQueryOutput output = runtime.Output;
         XsltLibrary xsltFunctions = runtime.XsltFunctions;
@@ -277,12 +277,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             }
             else
             {
-                Query10(runtime, XsltConvert.ToString(sChar) + sString, nLen, sChar);
+                PadString(runtime, XsltConvert.ToString(sChar) + sString, nLen, sChar);
             }
         }
     }
 
-    private static void Query11(XmlQueryRuntime runtime, IList<XPathItem> sString, string sFrom, string sTo)
+    private static void ReplaceString(XmlQueryRuntime runtime, IList<XPathItem> sString, string sFrom, string sTo)
     {
         XmlQueryItemSequence sequence;
         XmlQueryOutput output = runtime.Output;
@@ -292,7 +292,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             output.WriteString(sTo);
             XmlQueryRuntime runtime2 = runtime;
             sequence = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(sString), sFrom), 1, runtime));
-            Query11(runtime2, sequence, sFrom, sTo);
+            ReplaceString(runtime2, sequence, sFrom, sTo);
         }
         else
         {
@@ -300,7 +300,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         }
     }
 
-    private static void Query12(XmlQueryRuntime runtime, string carattere)
+    private static void WriteIfAlphanumeric(XmlQueryRuntime runtime, string carattere)
     {
         XmlQueryOutput output = runtime.Output;
         if (XsltFunctions.Contains(runtime.TextRtfConstruction(" 01234568789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl").Value, carattere))
@@ -309,7 +309,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         }
     }
 
-    private static void Query13(XmlQueryRuntime runtime, string prefisso, IList<XPathItem> str)
+    private static void AppendAlphanumeric(XmlQueryRuntime runtime, string prefisso, IList<XPathItem> str)
     {
         XmlQueryOutput output = runtime.Output;
         XsltLibrary xsltFunctions = runtime.XsltFunctions;
@@ -327,29 +327,29 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             string str2 = prefisso;
             XmlQueryOutput outputs = null;
             runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out outputs);
-            Query12(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
+            WriteIfAlphanumeric(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
             string str3 = str2 + runtime.EndRtfConstruction(out outputs).Value;
             sequence3 = XmlQueryItemSequence.CreateOrReuse(sequence3, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString(str), 2.0), 1, runtime));
-            Query13(runtime2, str3, sequence3);
+            AppendAlphanumeric(runtime2, str3, sequence3);
         }
     }
 
-    private static void Query14(XmlQueryRuntime runtime, XPathNavigator str)
+    private static void FilterAlphanumeric(XmlQueryRuntime runtime, XPathNavigator str)
     {
         XmlQueryOutput output = runtime.Output;
         XmlQueryRuntime runtime2 = runtime;
         string prefisso = "";
         XmlQueryNodeSequence sequenceThis = XmlQueryNodeSequence.CreateOrReuse(null, str);
-        Query13(runtime2, prefisso, sequenceThis);
+        AppendAlphanumeric(runtime2, prefisso, sequenceThis);
     }
 
-    private static void i(XmlQueryRuntime runtime, IList<XPathNavigator> str)
+    private static void FilterPrintable(XmlQueryRuntime runtime, IList<XPathNavigator> str)
     {
         XmlQueryOutput output = runtime.Output;
-        Query16(runtime, "", XmlILStorageConverter.NavigatorsToItems(str));
+        AppendPrintable(runtime, "", XmlILStorageConverter.NavigatorsToItems(str));
     }
 
-    private static void Query16(XmlQueryRuntime runtime, string prefisso, IList<XPathItem> str)
+    private static void AppendPrintable(XmlQueryRuntime runtime, string prefisso, IList<XPathItem> str)
     {
         XmlQueryOutput output = runtime.Output;
         XsltLibrary xsltFunctions = runtime.XsltFunctions;
@@ -367,14 +367,14 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             string str2 = prefisso;
             XmlQueryOutput outputs = null;
             runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out outputs);
-            Query17(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
+            WriteIfPrintable(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
             string str3 = str2 + runtime.EndRtfConstruction(out outputs).Value;
             sequence3 = XmlQueryItemSequence.CreateOrReuse(sequence3, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString(str), 2.0), 1, runtime));
-            Query16(runtime2, str3, sequence3);
+            AppendPrintable(runtime2, str3, sequence3);
         }
     }
 
-    private static void Query17(XmlQueryRuntime runtime, string carattere)
+    private static void WriteIfPrintable(XmlQueryRuntime runtime, string carattere)
     {
         XmlQueryOutput output = runtime.Output;
         if (XsltFunctions.Contains(runtime.TextRtfConstruction(" !\"#$%&'()*+,-./:;<=>?@{|}[]~01234568789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl").Value, carattere))
@@ -383,7 +383,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         }
     }
 
-    private static void Query18(XmlQueryRuntime runtime, IList<XPathNavigator> str, string carattere)
+    private static void WriteBetweenSeparators(XmlQueryRuntime runtime, IList<XPathNavigator> str, string carattere)
     {
         XmlQueryOutput output = runtime.Output;
         XmlQueryOutput output2 = output;
@@ -403,7 +403,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         output2.WriteStringUnchecked(str2);
     }
 
-    private static void Query19(XmlQueryRuntime runtime, IList<XPathNavigator> str, string carattere)
+    private static void WriteBeforeSeparator(XmlQueryRuntime runtime, IList<XPathNavigator> str, string carattere)
     {
         XmlQueryOutput output = runtime.Output;
         XmlQueryOutput output2 = output;
