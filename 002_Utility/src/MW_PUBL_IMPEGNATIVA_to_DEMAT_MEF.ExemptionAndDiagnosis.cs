@@ -6,7 +6,7 @@ using System.Xml.XPath;
 public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 
     private static void WriteBrancaAndCodEsenzione(XmlQueryRuntime runtime, 
-        XPathNavigator bd, 
+        XPathNavigator current, 
         XPathNavigator tipo_impegnativa, 
         XPathNavigator tipo_indirizzo, 
         XPathNavigator codice_pacc, 
@@ -62,7 +62,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         if (string.Equals(tipo_impegnativa.Value, "A")) {
             output.StartElementContentUnchecked();
             XmlQueryOutput parentOutput = output;
-            var0_cache = SyncToNavigator(var0_cache, bd);
+            var0_cache = SyncToNavigator(var0_cache, current);
             var0_cache.MoveToRoot();
             iter.Create(var0_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
             found = false;
@@ -97,7 +97,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
         // <xsl:choose>...</xsl:choose>
         if (string.Equals(codRegione.Value, "150")) {
-            var1_cache = SyncToNavigator(var1_cache, bd);
+            var1_cache = SyncToNavigator(var1_cache, current);
             var1_cache.MoveToRoot();
             iter_3.Create(var1_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
             found = false;
@@ -117,7 +117,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 
             if (found) {
                 XmlQueryOutput parentOutput_0 = output;
-                var2_cache = SyncToNavigator(var2_cache, bd);
+                var2_cache = SyncToNavigator(var2_cache, current);
                 var2_cache.MoveToRoot();
                 iter_7.Create(var2_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
                 found = false;
@@ -135,7 +135,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 parentOutput_0.WriteStringUnchecked(found ? iter_10.Current.Value : "");
             }
             else {
-                iter_11.Create(bd, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+                iter_11.Create(current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
                 found = false;
                 while (!found && iter_11.MoveNext()) {
                     iter_12.Create(iter_11.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
@@ -146,7 +146,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 }
 
                 if (found) {
-                    iter_13.Create(bd, runtime.GetAtomizedName(49), runtime.GetAtomizedName(1));
+                    iter_13.Create(current, runtime.GetAtomizedName(49), runtime.GetAtomizedName(1));
                     found = false;
                     while (!found && iter_13.MoveNext()) {
                         if (XsltConvert.ToDouble(iter_13.Current.Value) > 2d)
@@ -155,7 +155,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 
                     if (found) {
                         XmlQueryOutput parentOutput_1 = output;
-                        iter_14.Create(bd, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+                        iter_14.Create(current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
                         found = false;
                         while (!found && iter_14.MoveNext()) {
                             iter_15.Create(iter_14.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
@@ -171,13 +171,13 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             XmlQueryOutput parentOutput_2 = output;
             string string_0;
             if (string.Equals(codRegione.Value, "050")) {
-                iter_16.Create(bd, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
+                iter_16.Create(current, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
                 if (string.Equals(XsltFunctions.Substring(iter_16.MoveNext() ? iter_16.Current.Value : "", 1d, 1d), "4")) {
-                    iter_17.Create(bd, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
+                    iter_17.Create(current, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
                     string_0 = iter_17.MoveNext() ? iter_17.Current.Value : "";
                 }
                 else {
-                    iter_18.Create(bd, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+                    iter_18.Create(current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
                     found = false;
                     while (!found && iter_18.MoveNext()) {
                         iter_19.Create(iter_18.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
@@ -188,7 +188,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     }
 
                     if (found) {
-                        iter_20.Create(bd, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+                        iter_20.Create(current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
                         found = false;
                         while (!found && iter_20.MoveNext()) {
                             iter_21.Create(iter_20.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
@@ -198,7 +198,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                         string_0 = found ? iter_21.Current.Value : "";
                     }
                     else {
-                        iter_22.Create(bd, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+                        iter_22.Create(current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
                         found = false;
                         while (!found && iter_22.MoveNext()) {
                             iter_23.Create(iter_22.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(1));
@@ -209,7 +209,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                         }
 
                         if (found) {
-                            iter_24.Create(bd, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+                            iter_24.Create(current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
                             found = false;
                             while (!found && iter_24.MoveNext()) {
                                 iter_25.Create(iter_24.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(1));
@@ -219,14 +219,14 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                             string_0 = found ? iter_25.Current.Value : "";
                         }
                         else {
-                            iter_26.Create(bd, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
+                            iter_26.Create(current, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
                             string_0 = iter_26.MoveNext() ? iter_26.Current.Value : "";
                         }
                     }
                 }
             }
             else {
-                var3_cache = SyncToNavigator(var3_cache, bd);
+                var3_cache = SyncToNavigator(var3_cache, current);
                 var3_cache.MoveToRoot();
                 iter_27.Create(var3_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
                 found = false;
@@ -255,12 +255,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         output.WriteEndElement();
         // ----
 
-        WriteNonEsenteAndReddito(runtime, bd, var3_rtf, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa);
+        WriteNonEsenteAndReddito(runtime, current, var3_rtf, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa);
     }
 
 
     private static void WriteNonEsenteAndReddito(XmlQueryRuntime runtime, 
-        XPathNavigator bd, 
+        XPathNavigator current, 
         XPathNavigator codEsenzione, 
         XPathNavigator testata_2, 
         XPathNavigator referring_doctor_contratto, 
@@ -303,7 +303,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             var0_seq_content = "false";
         }
         else {
-            iter.Create(bd, runtime.GetAtomizedName(51), runtime.GetAtomizedName(1));
+            iter.Create(current, runtime.GetAtomizedName(51), runtime.GetAtomizedName(1));
             var0_seq_content = iter.MoveNext() ? iter.Current.Value : "";
         }
 
@@ -327,7 +327,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         // <xsl:variable name="marca_r">...</xsl:variable>
         XmlQueryRuntime runtime_1 = runtime;
         XmlQueryRuntime runtime_2 = runtime;
-        var2_cache = SyncToNavigator(var2_cache, bd);
+        var2_cache = SyncToNavigator(var2_cache, current);
         var2_cache.MoveToRoot();
         iter_0.Create(var2_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
         found = false;
@@ -352,7 +352,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         }
 
         if (!found) {
-            var3_cache = SyncToNavigator(var3_cache, bd);
+            var3_cache = SyncToNavigator(var3_cache, current);
             var3_cache.MoveToRoot();
             iter_4.Create(var3_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
             while (!found && iter_4.MoveNext()) {
@@ -380,7 +380,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         XPathNavigator var7_rtf = runtime_2.TextRtfConstruction(var1_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
 
         XmlQueryRuntime runtime_3 = runtime;
-        var4_cache = SyncToNavigator(var4_cache, bd);
+        var4_cache = SyncToNavigator(var4_cache, current);
         var4_cache.MoveToRoot();
         iter_8.Create(var4_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
         found = false;
@@ -403,7 +403,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         if (!string.Equals(tipo_impegnativa.Value, "F")) {
             bool written = false;
             if (!string.Equals(motivo.Value, "")) {
-                iter_12.Create(bd, runtime.GetAtomizedName(56), runtime.GetAtomizedName(1));
+                iter_12.Create(current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(1));
                 found = false;
                 while (!found && iter_12.MoveNext()) {
                     if (!string.Equals(iter_12.Current.Value, ""))
@@ -414,7 +414,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     XmlQueryOutput parentOutput = output;
                     string string_0 = motivo.Value;
                     string string_1 = " - ";
-                    iter_13.Create(bd, runtime.GetAtomizedName(56), runtime.GetAtomizedName(1));
+                    iter_13.Create(current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(1));
                     parentOutput.WriteStringUnchecked(string.Concat(string_0, string_1, iter_13.MoveNext() ? iter_13.Current.Value : ""));
                     written = true;
                 }
@@ -424,7 +424,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 if (!string.Equals(motivo.Value, ""))
                     output.WriteStringUnchecked(motivo.Value);
                 else {
-                    iter_14.Create(bd, runtime.GetAtomizedName(56), runtime.GetAtomizedName(1));
+                    iter_14.Create(current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(1));
                     found = false;
                     while (!found && iter_14.MoveNext()) {
                         if (!string.Equals(iter_14.Current.Value, ""))
@@ -433,7 +433,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 
                     if (found) {
                         XmlQueryOutput parentOutput_0 = output;
-                        iter_15.Create(bd, runtime.GetAtomizedName(56), runtime.GetAtomizedName(1));
+                        iter_15.Create(current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(1));
                         parentOutput_0.WriteStringUnchecked(iter_15.MoveNext() ? iter_15.Current.Value : "");
                     }
                 }
@@ -442,13 +442,13 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 
         XPathNavigator var5_rtf = runtime.EndRtfConstruction(out output);
         XmlQueryRuntime runtime_4 = runtime;
-        iter_16.Create(bd, runtime.GetAtomizedName(57), runtime.GetAtomizedName(1));
-        WriteCodDiagnosiStampa(runtime_1, bd, var7_rtf, var8_rtf, var5_rtf, runtime_4.TextRtfConstruction(iter_16.MoveNext() ? iter_16.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), var6_rtf, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione);
+        iter_16.Create(current, runtime.GetAtomizedName(57), runtime.GetAtomizedName(1));
+        WriteCodDiagnosiStampa(runtime_1, current, var7_rtf, var8_rtf, var5_rtf, runtime_4.TextRtfConstruction(iter_16.MoveNext() ? iter_16.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), var6_rtf, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione);
     }
 
 
     private static void WriteCodDiagnosiStampa(XmlQueryRuntime runtime, 
-        XPathNavigator bd, 
+        XPathNavigator current, 
         XPathNavigator farmaci_lista_56, 
         XPathNavigator opzione_icd9, 
         XPathNavigator diagnosi, 
@@ -484,7 +484,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         bool found;
         int ctxpos;
 
-        var0_cache = SyncToNavigator(var0_cache, bd);
+        var0_cache = SyncToNavigator(var0_cache, current);
         var0_cache.MoveToRoot();
         iter.Create(var0_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
         found = false;
@@ -509,7 +509,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 
         bool farmacoJ01 = string.Equals(XsltFunctions.Substring(var0_seq_content, 1d, 3d), "J01");   // [1]
         if (!farmacoJ01) {
-            var1_cache = SyncToNavigator(var1_cache, bd);
+            var1_cache = SyncToNavigator(var1_cache, current);
             var1_cache.MoveToRoot();
             iter_3.Create(var1_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
             found = false;
@@ -557,7 +557,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 XmlQueryOutput parentOutput = output;
                 string string_0;
                 if (string.Equals(opzione_icd9.Value, "5")) {
-                    var2_cache = SyncToNavigator(var2_cache, bd);
+                    var2_cache = SyncToNavigator(var2_cache, current);
                     var2_cache.MoveToRoot();
                     iter_7.Create(var2_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
                     found = false;
@@ -576,7 +576,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 }
                 // <xsl:when test="$opzione_icd9 = '6'">
                 else if (string.Equals(opzione_icd9.Value, "6")) {
-                    var2_cache = SyncToNavigator(var2_cache, bd);
+                    var2_cache = SyncToNavigator(var2_cache, current);
                     var2_cache.MoveToRoot();
                     iter_7.Create(var2_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
                     found = false;
@@ -595,7 +595,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 }
                 // <xsl:when test="$opzione_icd9 = '7' and $farmaci_j = 'true'">
                 else if (string.Equals(opzione_icd9.Value, "7") && string.Equals(var3_rtf.Value, "true")) {
-                    var2_cache = SyncToNavigator(var2_cache, bd);
+                    var2_cache = SyncToNavigator(var2_cache, current);
                     var2_cache.MoveToRoot();
                     iter_7.Create(var2_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
                     found = false;
@@ -618,7 +618,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 }
                 // <xsl:when test="$opzione_icd9 = '8' and $farmaci_j = 'true'">
                 else if (string.Equals(opzione_icd9.Value, "8") && string.Equals(var3_rtf.Value, "true")) {
-                    var2_cache = SyncToNavigator(var2_cache, bd);
+                    var2_cache = SyncToNavigator(var2_cache, current);
                     var2_cache.MoveToRoot();
                     iter_7.Create(var2_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
                     found = false;
@@ -651,11 +651,11 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
         }
         // ----
-        WriteDiagnosisAndVisit(runtime, bd, var3_rtf, var1_rtf, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
+        WriteDiagnosisAndVisit(runtime, current, var3_rtf, var1_rtf, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
     }
 
     private static void WriteDiagnosisAndVisit(XmlQueryRuntime runtime, 
-        XPathNavigator bd, 
+        XPathNavigator current, 
         XPathNavigator farmaci_stampa_icd9, 
         XPathNavigator farmaci_lista_antibiotici, 
         XPathNavigator codEsenzione, 
@@ -680,29 +680,29 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         // <CodDiagnosi>...</CodDiagnosi>
         output.WriteStartElementLocalName("CodDiagnosi");
         output.StartElementContentUnchecked();
-        output.WriteStringUnchecked(icd9 ? FirstValueOnPath(runtime, bd, 4, 59, 60, 61) : "");
+        output.WriteStringUnchecked(icd9 ? FirstValueOnPath(runtime, current, 4, 59, 60, 61) : "");
         output.WriteEndElement();
         // <DescrizioneDiagnosi>...</DescrizioneDiagnosi>
         output.WriteStartElementLocalName("DescrizioneDiagnosi");
         output.StartElementContentUnchecked();
-        output.WriteStringUnchecked(!string.Equals(diagnosi.Value, "") ? diagnosi.Value : icd9 ? FirstValueOnPath(runtime, bd, 4, 59, 60, 62) : "");
+        output.WriteStringUnchecked(!string.Equals(diagnosi.Value, "") ? diagnosi.Value : icd9 ? FirstValueOnPath(runtime, current, 4, 59, 60, 62) : "");
         output.WriteEndElement();
         // <DataCompilazione>...</DataCompilazione>
         output.WriteStartElementLocalName("DataCompilazione");
         output.StartElementContentUnchecked();
-        output.WriteStringUnchecked(XsltFunctions.NormalizeSpace(string.Concat(FirstValueOnPath(runtime, bd, 4, 12, 63), " ", FirstValueOnPath(runtime, bd, 4, 12, 64))));
+        output.WriteStringUnchecked(XsltFunctions.NormalizeSpace(string.Concat(FirstValueOnPath(runtime, current, 4, 12, 63), " ", FirstValueOnPath(runtime, current, 4, 12, 64))));
         output.WriteEndElement();
         // <TipoVisita>...</TipoVisita>
         output.WriteStartElementLocalName("TipoVisita");
         output.StartElementContentUnchecked();
-        output.WriteStringUnchecked(FirstChildValue(runtime, bd, 65));
+        output.WriteStringUnchecked(FirstChildValue(runtime, current, 65));
         output.WriteEndElement();
         // <DispReg>...</DispReg>
         output.WriteStartElementLocalName("DispReg");
         output.StartElementContentUnchecked();
-        output.WriteStringUnchecked(FirstChildValue(runtime, bd, 66));
+        output.WriteStringUnchecked(FirstChildValue(runtime, current, 66));
         output.WriteEndElement();
         // ----
-        WriteProvAndAslAssistito(runtime, bd, farmaci_stampa_icd9, farmaci_lista_antibiotici, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
+        WriteProvAndAslAssistito(runtime, current, farmaci_stampa_icd9, farmaci_lista_antibiotici, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
     }
 }

@@ -5,7 +5,7 @@ using System.Xml.XPath;
 using System.Collections.Generic;
 
 public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
-    private static void WriteTipoAccesso(XmlQueryRuntime basis, XPathNavigator testata, XPathNavigator informazioni_aggiuntive, XPathNavigator nota_insulina, XPathNavigator codice_atc, XPathNavigator farmaco_continuazione, XPathNavigator informazioni_aggiuntive_1, XPathNavigator codice_ter, XPathNavigator motivazione, XPathNavigator descrizione, XPathNavigator nota_accertamento, XPathNavigator nota_accertamento_qta, XPathNavigator numero_sedute, XPathNavigator solo_principio_attivo, XPathNavigator motivo_per_non_sostituibile, XPathNavigator non_sostituibile, IList<XPathNavigator> nome_prescrizione, XPathNavigator codice_nomenclatore_tariffario, XPathNavigator io_id_prescrizione, XPathNavigator nota_cuf, double num_riga, XPathNavigator nota_cuf_2, XPathNavigator nota_cuf_1, XPathNavigator marca_urg, XPathNavigator farmaci_lista_56, XPathNavigator opzione_icd9, XPathNavigator diagnosi, XPathNavigator marca_r, XPathNavigator marca_non_esente, XPathNavigator tipo_impegnativa, XPathNavigator tipo_indirizzo, XPathNavigator codice_pacc, XPathNavigator motivo, XPathNavigator io_id_paziente, XPathNavigator codRegione, XPathNavigator referring_doctor_contratto, XPathNavigator testata_2, XPathNavigator codEsenzione, XPathNavigator farmaci_lista_antibiotici, XPathNavigator farmaci_stampa_icd9, XPathNavigator urgenza, XPathNavigator marca_sra_s, XPathNavigator marca_sra_r, XPathNavigator marca_sra, XPathNavigator marca_urg_b, XPathNavigator marca_urg_d, XPathNavigator marca_urg_p, XPathNavigator marca_urg_u, XPathNavigator catalog, XPathNavigator numero_nota, XPathNavigator motivazioneSostituibile, XPathNavigator posologia, XPathNavigator dpp_dopo2, XPathNavigator dpp_dopo3) {
+    private static void WriteTipoAccesso(XmlQueryRuntime basis, XPathNavigator current, XPathNavigator informazioni_aggiuntive, XPathNavigator nota_insulina, XPathNavigator codice_atc, XPathNavigator farmaco_continuazione, XPathNavigator informazioni_aggiuntive_1, XPathNavigator codice_ter, XPathNavigator motivazione, XPathNavigator descrizione, XPathNavigator nota_accertamento, XPathNavigator nota_accertamento_qta, XPathNavigator numero_sedute, XPathNavigator solo_principio_attivo, XPathNavigator motivo_per_non_sostituibile, XPathNavigator non_sostituibile, IList<XPathNavigator> nome_prescrizione, XPathNavigator codice_nomenclatore_tariffario, XPathNavigator io_id_prescrizione, XPathNavigator nota_cuf, double num_riga, XPathNavigator nota_cuf_2, XPathNavigator nota_cuf_1, XPathNavigator marca_urg, XPathNavigator farmaci_lista_56, XPathNavigator opzione_icd9, XPathNavigator diagnosi, XPathNavigator marca_r, XPathNavigator marca_non_esente, XPathNavigator tipo_impegnativa, XPathNavigator tipo_indirizzo, XPathNavigator codice_pacc, XPathNavigator motivo, XPathNavigator io_id_paziente, XPathNavigator codRegione, XPathNavigator referring_doctor_contratto, XPathNavigator testata_2, XPathNavigator codEsenzione, XPathNavigator farmaci_lista_antibiotici, XPathNavigator farmaci_stampa_icd9, XPathNavigator urgenza, XPathNavigator marca_sra_s, XPathNavigator marca_sra_r, XPathNavigator marca_sra, XPathNavigator marca_urg_b, XPathNavigator marca_urg_d, XPathNavigator marca_urg_p, XPathNavigator marca_urg_u, XPathNavigator catalog, XPathNavigator numero_nota, XPathNavigator motivazioneSostituibile, XPathNavigator posologia, XPathNavigator dpp_dopo2, XPathNavigator dpp_dopo3) {
         ElementContentIterator a1Root = default, a1Group = default, a1Item = default, a1Value = default;
         XPathNavigator a1Nav = default, a1Attr = default;
         ElementContentIterator v1Root = default, v1Group = default, v1Item = default, v1Value = default;
@@ -30,7 +30,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             basis.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out runtimeOutput);
             if (string.Equals(tipo_impegnativa.Value, "A")) {
                 XmlQueryOutput runtimeOutput_0 = runtimeOutput;
-                a1Nav = SyncToNavigator(a1Nav, testata);
+                a1Nav = SyncToNavigator(a1Nav, current);
                 a1Nav.MoveToRoot();
                 a1Root.Create(a1Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
                 string value_0 = "";
@@ -56,7 +56,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
             else if (string.Equals(tipo_impegnativa.Value, "V")) {
                 XmlQueryOutput runtimeOutput_1 = runtimeOutput;
-                v1Nav = SyncToNavigator(v1Nav, testata);
+                v1Nav = SyncToNavigator(v1Nav, current);
                 v1Nav.MoveToRoot();
                 v1Root.Create(v1Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
                 string value_1 = "";
@@ -88,7 +88,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 runtimeOutput.WriteStringUnchecked("1");
             }
             else {
-                c2Nav = SyncToNavigator(c2Nav, testata);
+                c2Nav = SyncToNavigator(c2Nav, current);
                 c2Nav.MoveToRoot();
                 c2Root.Create(c2Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
                 bool hasCode2 = false;
@@ -108,7 +108,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     runtimeOutput.WriteStringUnchecked("0");
                 }
                 else {
-                    c3Nav = SyncToNavigator(c3Nav, testata);
+                    c3Nav = SyncToNavigator(c3Nav, current);
                     c3Nav.MoveToRoot();
                     c3Root.Create(c3Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
                     bool hasCode3 = false;
@@ -132,7 +132,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         }
         else if (string.Equals(tipo_impegnativa.Value, "A")) {
             XmlQueryOutput runtimeOutput_2 = runtimeOutput;
-            a2Nav = SyncToNavigator(a2Nav, testata);
+            a2Nav = SyncToNavigator(a2Nav, current);
             a2Nav.MoveToRoot();
             a2Root.Create(a2Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
             string value_2 = "";
@@ -158,7 +158,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         }
         else if (string.Equals(tipo_impegnativa.Value, "V")) {
             XmlQueryOutput runtimeOutput_3 = runtimeOutput;
-            v2Nav = SyncToNavigator(v2Nav, testata);
+            v2Nav = SyncToNavigator(v2Nav, current);
             v2Nav.MoveToRoot();
             v2Root.Create(v2Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
             string value_3 = "";
@@ -190,7 +190,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         else {
             bool hasMarkerP = false;
             if (string.Equals(codRegione.Value, "150")) {
-                pNav = SyncToNavigator(pNav, testata);
+                pNav = SyncToNavigator(pNav, current);
                 pNav.MoveToRoot();
                 pRoot.Create(pNav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
                 while (!hasMarkerP && pRoot.MoveNext()) {
@@ -210,7 +210,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 runtimeOutput.WriteStringUnchecked("");
             }
             else {
-                d2Nav = SyncToNavigator(d2Nav, testata);
+                d2Nav = SyncToNavigator(d2Nav, current);
                 d2Nav.MoveToRoot();
                 d2Root.Create(d2Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
                 bool hasCode2 = false;
@@ -230,7 +230,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     runtimeOutput.WriteStringUnchecked("0");
                 }
                 else {
-                    d3Nav = SyncToNavigator(d3Nav, testata);
+                    d3Nav = SyncToNavigator(d3Nav, current);
                     d3Nav.MoveToRoot();
                     d3Root.Create(d3Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
                     bool hasCode3 = false;
@@ -252,11 +252,11 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 }
             }
         }
-        XPathNavigator s14 = basis.EndRtfConstruction(out runtimeOutput);
+        XPathNavigator tipo_accesso = basis.EndRtfConstruction(out runtimeOutput);
         runtimeOutput.WriteStartElementLocalName("TipoAccesso");
         runtimeOutput.StartElementContentUnchecked();
-        runtimeOutput.WriteStringUnchecked(s14.Value);
+        runtimeOutput.WriteStringUnchecked(tipo_accesso.Value);
         runtimeOutput.WriteEndElement();
-        WriteNoteFields(basis, testata, s14, regionalAccessType, dpp_dopo3, dpp_dopo2, posologia, motivazioneSostituibile, numero_nota, catalog, marca_urg_u, marca_urg_p, marca_urg_d, marca_urg_b, marca_sra, marca_sra_r, marca_sra_s, urgenza, farmaci_stampa_icd9, farmaci_lista_antibiotici, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56, marca_urg, nota_cuf_1, nota_cuf_2, num_riga, nota_cuf, io_id_prescrizione, codice_nomenclatore_tariffario, nome_prescrizione, non_sostituibile, motivo_per_non_sostituibile, solo_principio_attivo, numero_sedute, nota_accertamento_qta, nota_accertamento, descrizione, motivazione, codice_ter, informazioni_aggiuntive_1, farmaco_continuazione, codice_atc, nota_insulina, informazioni_aggiuntive);
+        WriteNoteFields(basis, current, tipo_accesso, regionalAccessType, dpp_dopo3, dpp_dopo2, posologia, motivazioneSostituibile, numero_nota, catalog, marca_urg_u, marca_urg_p, marca_urg_d, marca_urg_b, marca_sra, marca_sra_r, marca_sra_s, urgenza, farmaci_stampa_icd9, farmaci_lista_antibiotici, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56, marca_urg, nota_cuf_1, nota_cuf_2, num_riga, nota_cuf, io_id_prescrizione, codice_nomenclatore_tariffario, nome_prescrizione, non_sostituibile, motivo_per_non_sostituibile, solo_principio_attivo, numero_sedute, nota_accertamento_qta, nota_accertamento, descrizione, motivazione, codice_ter, informazioni_aggiuntive_1, farmaco_continuazione, codice_atc, nota_insulina, informazioni_aggiuntive);
     }
 }

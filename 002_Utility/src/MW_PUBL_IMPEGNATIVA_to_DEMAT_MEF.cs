@@ -64,7 +64,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         XPathNavigator navigatorThis = SyncToNavigator(null, context);
         bool flag = navigatorThis.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
         string value = (flag ? navigatorThis.Value : "");
-        XPathNavigator navigator = runtime2.TextRtfConstruction(value, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator io_id_paziente = runtime2.TextRtfConstruction(value, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         output.WriteStartElementLocalName("paziente_cellulare");
         output.StartElementContentUnchecked();
         XmlQueryOutput output2 = output;
@@ -85,7 +85,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
                 {
                     navigatorThis = SyncToNavigator(null, iteratorThis2.Current);
                     flag = navigatorThis.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
-                    if (flag && string.Equals(navigatorThis.Value, navigator.Value))
+                    if (flag && string.Equals(navigatorThis.Value, io_id_paziente.Value))
                     {
                         ElementContentIterator iteratorThis4 = new ElementContentIterator();
                         iteratorThis4.Create(iteratorThis2.Current, runtime.GetAtomizedName(7), runtime.GetAtomizedName(1));
@@ -124,7 +124,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
                 {
                     navigatorThis = SyncToNavigator(null, iteratorThis8.Current);
                     flag = navigatorThis.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
-                    if (flag && string.Equals(navigatorThis.Value, navigator.Value))
+                    if (flag && string.Equals(navigatorThis.Value, io_id_paziente.Value))
                     {
                         ElementContentIterator iteratorThis9 = new ElementContentIterator();
                         iteratorThis9.Create(iteratorThis8.Current, runtime.GetAtomizedName(7), runtime.GetAtomizedName(1));
@@ -247,12 +247,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
                 }
             }
         }
-        XPathNavigator navigator2 = runtime3.TextRtfConstruction(str7 ?? "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator codRegione = runtime3.TextRtfConstruction(str7 ?? "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         output.WriteStartElementLocalName("CodRegione");
         output.StartElementContentUnchecked();
-        output.WriteStringUnchecked(navigator2.Value);
+        output.WriteStringUnchecked(codRegione.Value);
         output.WriteEndElement();
-        WriteDesRegione(runtime, context, navigator2, navigator);
+        WriteDesRegione(runtime, context, codRegione, io_id_paziente);
     }
 
     private static void PadString(XmlQueryRuntime runtime, string sString, IList<XPathItem> nLen, IList<XPathItem> sChar)
