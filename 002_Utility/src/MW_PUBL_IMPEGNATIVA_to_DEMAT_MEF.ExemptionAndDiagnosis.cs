@@ -298,7 +298,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 
         // <xsl:variable name="marca_non_esente">...</xsl:variable>
         string var0_seq_content;
-        XmlQueryRuntime runtime_0 = runtime;
         if (string.Equals(codRegione.Value, "150") && !string.Equals(codEsenzione.Value, "")) {
             var0_seq_content = "false";
         }
@@ -307,7 +306,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             var0_seq_content = iter.MoveNext() ? iter.Current.Value : "";
         }
 
-        XPathNavigator var6_rtf = runtime_0.TextRtfConstruction(var0_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator var6_rtf = runtime.TextRtfConstruction(var0_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         // <NonEsente>...</NonEsente>
         output.WriteStartElementLocalName("NonEsente");
         if (string.Equals(var6_rtf.Value, "true")) {
@@ -325,8 +324,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 
         output.WriteEndElement();
         // <xsl:variable name="marca_r">...</xsl:variable>
-        XmlQueryRuntime runtime_1 = runtime;
-        XmlQueryRuntime runtime_2 = runtime;
         var2_cache = SyncToNavigator(var2_cache, current);
         var2_cache.MoveToRoot();
         iter_0.Create(var2_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
@@ -377,9 +374,8 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         }
 
         string var1_seq_content = found ? "true" : "false";
-        XPathNavigator var7_rtf = runtime_2.TextRtfConstruction(var1_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator var7_rtf = runtime.TextRtfConstruction(var1_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
 
-        XmlQueryRuntime runtime_3 = runtime;
         var4_cache = SyncToNavigator(var4_cache, current);
         var4_cache.MoveToRoot();
         iter_8.Create(var4_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
@@ -396,7 +392,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
         }
         string var2_seq_content = found ? iter_11.Current.Value : "";
-        XPathNavigator var8_rtf = runtime_3.TextRtfConstruction(var2_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator var8_rtf = runtime.TextRtfConstruction(var2_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
 
         runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
         // <xsl:choose>...</xsl:choose>
@@ -441,9 +437,8 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         }
 
         XPathNavigator var5_rtf = runtime.EndRtfConstruction(out output);
-        XmlQueryRuntime runtime_4 = runtime;
         iter_16.Create(current, runtime.GetAtomizedName(57), runtime.GetAtomizedName(1));
-        WriteCodDiagnosiStampa(runtime_1, current, var7_rtf, var8_rtf, var5_rtf, runtime_4.TextRtfConstruction(iter_16.MoveNext() ? iter_16.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), var6_rtf, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione);
+        WriteCodDiagnosiStampa(runtime, current, var7_rtf, var8_rtf, var5_rtf, runtime.TextRtfConstruction(iter_16.MoveNext() ? iter_16.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), var6_rtf, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione);
     }
 
 
@@ -480,7 +475,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         ElementContentIterator iter_9 = default(ElementContentIterator);
         ElementContentIterator iter_10 = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
-        XmlQueryRuntime runtime_0 = runtime;
         bool found;
         int ctxpos;
 
@@ -534,9 +528,8 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             farmacoJ01 = string.Equals(XsltFunctions.Substring(var2_seq_content, 1d, 3d), "J01");   // [2]
         }
 
-        XPathNavigator var1_rtf = runtime_0.TextRtfConstruction(farmacoJ01 ? "true" : "false", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator var1_rtf = runtime.TextRtfConstruction(farmacoJ01 ? "true" : "false", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         // <xsl:variable name="farmaci_j">...</xsl:variable>
-        XmlQueryRuntime runtime_2 = runtime;
         string var1_seq_content;
         if (string.Equals(farmaci_lista_56.Value, "true") || string.Equals(var1_rtf.Value, "true")) {
             var1_seq_content = "true";
@@ -545,7 +538,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             var1_seq_content = "false";
         }
 
-        XPathNavigator var3_rtf = runtime_2.TextRtfConstruction(var1_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator var3_rtf = runtime.TextRtfConstruction(var1_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         // ----
         // <xsl:if test="$codRegione = '150'">
         if (string.Equals(codRegione.Value, "150")) {

@@ -637,9 +637,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         // element with no content started.
         addonOutput.WriteStringUnchecked(addon);
         output.WriteEndElement();
-        XmlQueryRuntime targetRuntime = runtime;
-        XPathNavigator targetNavigator = current;
-        XmlQueryRuntime rtfRuntime = runtime;
         // The same children named by atomized name 41 that set TipoPrescrizione feed
         // WriteBrancaAndCodEsenzione, but here
         // only the first one is used, with no search for "F". Example: values "P","F" make
@@ -648,7 +645,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         // The first child's value, or an empty string, is wrapped as a text fragment and passed to
         // WriteBrancaAndCodEsenzione in the third position. The other parameters follow its own order,
         // which differs from both WriteCapAndCitta and WriteProvAndPatientFlags.
-        WriteBrancaAndCodEsenzione(targetRuntime, targetNavigator, rtfRuntime.TextRtfConstruction(rtfValueIterator.MoveNext() ? rtfValueIterator.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2);
+        WriteBrancaAndCodEsenzione(runtime, current, runtime.TextRtfConstruction(rtfValueIterator.MoveNext() ? rtfValueIterator.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2);
     }
 }
 

@@ -60,11 +60,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
     private static void WriteContactsAndCodRegione(XmlQueryRuntime runtime, XPathNavigator context)
     {
         XmlQueryOutput output = runtime.Output;
-        XmlQueryRuntime runtime2 = runtime;
         XPathNavigator navigatorThis = SyncToNavigator(null, context);
         bool flag = navigatorThis.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
         string value = (flag ? navigatorThis.Value : "");
-        XPathNavigator io_id_paziente = runtime2.TextRtfConstruction(value, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator io_id_paziente = runtime.TextRtfConstruction(value, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         output.WriteStartElementLocalName("paziente_cellulare");
         output.StartElementContentUnchecked();
         XmlQueryOutput output2 = output;
@@ -207,7 +206,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             output4.WriteStringUnchecked(str6 ?? "");
             output.WriteEndElement();
         }
-        XmlQueryRuntime runtime3 = runtime;
         navigatorThis = SyncToNavigator(null, context);
         navigatorThis.MoveToRoot();
         string str7 = null;
@@ -247,7 +245,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
                 }
             }
         }
-        XPathNavigator codRegione = runtime3.TextRtfConstruction(str7 ?? "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator codRegione = runtime.TextRtfConstruction(str7 ?? "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         output.WriteStartElementLocalName("CodRegione");
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked(codRegione.Value);
@@ -268,10 +266,9 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         }
         else
         {
-            XsltLibrary library2 = runtime.XsltFunctions;
             double num2 = 4.0;
             sequence3 = XmlQueryItemSequence.CreateOrReuse(sequence3, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(sString.Length), 0, runtime));
-            if (library2.RelationalOperator(num2, sequence3, nLen))
+            if (xsltFunctions.RelationalOperator(num2, sequence3, nLen))
             {
                 output.WriteString(XsltFunctions.Substring(sString, 1.0, XsltConvert.ToDouble(nLen)));
             }
@@ -290,9 +287,8 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         {
             output.WriteString(XsltFunctions.SubstringBefore(XsltConvert.ToString(sString), sFrom));
             output.WriteString(sTo);
-            XmlQueryRuntime runtime2 = runtime;
             sequence = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(sString), sFrom), 1, runtime));
-            ReplaceString(runtime2, sequence, sFrom, sTo);
+            ReplaceString(runtime, sequence, sFrom, sTo);
         }
         else
         {
@@ -314,33 +310,29 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         XmlQueryOutput output = runtime.Output;
         XsltLibrary xsltFunctions = runtime.XsltFunctions;
         double num = 0.0;
-        IList<XPathItem> leftHandSide = str;
         XmlQueryItemSequence sequenceThis = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         XmlQueryItemSequence sequence3 = null;
-        if (xsltFunctions.EqualityOperator(num, leftHandSide, sequenceThis))
+        if (xsltFunctions.EqualityOperator(num, str, sequenceThis))
         {
             output.WriteString(prefisso);
         }
         else
         {
-            XmlQueryRuntime runtime2 = runtime;
-            string str2 = prefisso;
             XmlQueryOutput outputs = null;
             runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out outputs);
             WriteIfAlphanumeric(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
-            string str3 = str2 + runtime.EndRtfConstruction(out outputs).Value;
+            string str3 = prefisso + runtime.EndRtfConstruction(out outputs).Value;
             sequence3 = XmlQueryItemSequence.CreateOrReuse(sequence3, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString(str), 2.0), 1, runtime));
-            AppendAlphanumeric(runtime2, str3, sequence3);
+            AppendAlphanumeric(runtime, str3, sequence3);
         }
     }
 
     private static void FilterAlphanumeric(XmlQueryRuntime runtime, XPathNavigator str)
     {
         XmlQueryOutput output = runtime.Output;
-        XmlQueryRuntime runtime2 = runtime;
         string prefisso = "";
         XmlQueryNodeSequence sequenceThis = XmlQueryNodeSequence.CreateOrReuse(null, str);
-        AppendAlphanumeric(runtime2, prefisso, sequenceThis);
+        AppendAlphanumeric(runtime, prefisso, sequenceThis);
     }
 
     private static void FilterPrintable(XmlQueryRuntime runtime, IList<XPathNavigator> str)
@@ -354,23 +346,20 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         XmlQueryOutput output = runtime.Output;
         XsltLibrary xsltFunctions = runtime.XsltFunctions;
         double num = 0.0;
-        IList<XPathItem> leftHandSide = str;
         XmlQueryItemSequence sequenceThis = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         XmlQueryItemSequence sequence3 = null;
-        if (xsltFunctions.EqualityOperator(num, leftHandSide, sequenceThis))
+        if (xsltFunctions.EqualityOperator(num, str, sequenceThis))
         {
             output.WriteString(prefisso);
         }
         else
         {
-            XmlQueryRuntime runtime2 = runtime;
-            string str2 = prefisso;
             XmlQueryOutput outputs = null;
             runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out outputs);
             WriteIfPrintable(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
-            string str3 = str2 + runtime.EndRtfConstruction(out outputs).Value;
+            string str3 = prefisso + runtime.EndRtfConstruction(out outputs).Value;
             sequence3 = XmlQueryItemSequence.CreateOrReuse(sequence3, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString(str), 2.0), 1, runtime));
-            AppendPrintable(runtime2, str3, sequence3);
+            AppendPrintable(runtime, str3, sequence3);
         }
     }
 
