@@ -61,7 +61,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
 
         if (string.Equals(tipo_impegnativa.Value, "A")) {
             output.StartElementContentUnchecked();
-            XmlQueryOutput parentOutput = output;
             var0_cache = SyncToNavigator(var0_cache, current);
             var0_cache.MoveToRoot();
             iter.Create(var0_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
@@ -83,7 +82,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     }
                 }
             }
-            parentOutput.WriteStringUnchecked(found ? iter_2.Current.Value : "");
+            output.WriteStringUnchecked(found ? iter_2.Current.Value : "");
         }
         output.WriteEndElement();
         // ----
@@ -116,7 +115,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
 
             if (found) {
-                XmlQueryOutput parentOutput_0 = output;
                 var2_cache = SyncToNavigator(var2_cache, current);
                 var2_cache.MoveToRoot();
                 iter_7.Create(var2_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
@@ -132,7 +130,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                         }
                     }
                 }
-                parentOutput_0.WriteStringUnchecked(found ? iter_10.Current.Value : "");
+                output.WriteStringUnchecked(found ? iter_10.Current.Value : "");
             }
             else {
                 iter_11.Create(current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
@@ -154,7 +152,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     }
 
                     if (found) {
-                        XmlQueryOutput parentOutput_1 = output;
                         iter_14.Create(current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
                         found = false;
                         while (!found && iter_14.MoveNext()) {
@@ -162,13 +159,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                             if (iter_15.MoveNext())
                                 found = true;
                         }
-                        parentOutput_1.WriteStringUnchecked(found ? iter_15.Current.Value : "");
+                        output.WriteStringUnchecked(found ? iter_15.Current.Value : "");
                     }
                 }
             }
         }
         else {
-            XmlQueryOutput parentOutput_2 = output;
             string string_0;
             if (string.Equals(codRegione.Value, "050")) {
                 iter_16.Create(current, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
@@ -243,7 +239,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 }
                 string_0 = found ? iter_30.Current.Value : "";
             }
-            parentOutput_2.WriteStringUnchecked(string_0);
+            output.WriteStringUnchecked(string_0);
         }
         // ----
 
@@ -407,11 +403,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 }
 
                 if (found) {
-                    XmlQueryOutput parentOutput = output;
                     string string_0 = motivo.Value;
                     string string_1 = " - ";
                     iter_13.Create(current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(1));
-                    parentOutput.WriteStringUnchecked(string.Concat(string_0, string_1, iter_13.MoveNext() ? iter_13.Current.Value : ""));
+                    output.WriteStringUnchecked(string.Concat(string_0, string_1, iter_13.MoveNext() ? iter_13.Current.Value : ""));
                     written = true;
                 }
             }
@@ -428,9 +423,8 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     }
 
                     if (found) {
-                        XmlQueryOutput parentOutput_0 = output;
                         iter_15.Create(current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(1));
-                        parentOutput_0.WriteStringUnchecked(iter_15.MoveNext() ? iter_15.Current.Value : "");
+                        output.WriteStringUnchecked(iter_15.MoveNext() ? iter_15.Current.Value : "");
                     }
                 }
             }
@@ -547,7 +541,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                 // <CodDiagnosiStampa>...</CodDiagnosiStampa>
                 output.WriteStartElementLocalName("CodDiagnosiStampa");
                 output.StartElementContentUnchecked();
-                XmlQueryOutput parentOutput = output;
                 string string_0;
                 if (string.Equals(opzione_icd9.Value, "5")) {
                     var2_cache = SyncToNavigator(var2_cache, current);
@@ -638,7 +631,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     string_0 = "-";
                 }
 
-                parentOutput.WriteStringUnchecked(string_0);
+                output.WriteStringUnchecked(string_0);
                 // ----
                 output.WriteEndElement();
             }

@@ -98,7 +98,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             // Content is started only in this branch; when writeCap is false this call and the
             // text below are skipped entirely.
             output.StartElementContentUnchecked();
-            XmlQueryOutput capOutput = output;
             // cap stays empty unless the search finds a value, so a patient with no matching
             // address still produces Cap with empty text rather than no element.
             string cap = "";
@@ -212,7 +211,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
 
             // The value is written whether or not a match was found, so writeCap true with no
             // match yields an element holding an empty string.
-            capOutput.WriteStringUnchecked(cap);
+            output.WriteStringUnchecked(cap);
         }
 
         // Cap is closed on both paths; when writeCap was false it never got content and is written
@@ -231,7 +230,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         if (writeCitta)
         {
             output.StartElementContentUnchecked();
-            XmlQueryOutput cittaOutput = output;
             string citta = "";
             bool cittaFound = false;
             // The Citta search repeats the Cap walk step for step and differs only in the final
@@ -322,7 +320,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             }
 
             // As with Cap, the text is written even when no value was found.
-            cittaOutput.WriteStringUnchecked(citta);
+            output.WriteStringUnchecked(citta);
         }
 
         output.WriteEndElement();
@@ -391,7 +389,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         if (writeProv)
         {
             output.StartElementContentUnchecked();
-            XmlQueryOutput provOutput = output;
             string prov = "";
             bool provFound = false;
             // Prov repeats the address walk, with tipo_indirizzo choosing address child 30 for "R"
@@ -477,7 +474,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             }
 
             // The text is written even when empty, matching Cap and Citta.
-            provOutput.WriteStringUnchecked(prov);
+            output.WriteStringUnchecked(prov);
         }
 
         output.WriteEndElement();
@@ -531,11 +528,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         {
             output.WriteStartElementLocalName("NumTessSasn");
             output.StartElementContentUnchecked();
-            XmlQueryOutput tessOutput = output;
             tessValueIterator.Create(current, runtime.GetAtomizedName(39), runtime.GetAtomizedName(1));
             // The first child named by atomized name 39 supplies the text. If there is none, an
             // empty string is written, so even an enabled element can be empty.
-            tessOutput.WriteStringUnchecked(tessValueIterator.MoveNext() ? tessValueIterator.Current.Value : "");
+            output.WriteStringUnchecked(tessValueIterator.MoveNext() ? tessValueIterator.Current.Value : "");
         }
         else
         {
@@ -568,11 +564,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         {
             output.WriteStartElementLocalName("SocNavigaz");
             output.StartElementContentUnchecked();
-            XmlQueryOutput socNavigazOutput = output;
             // As with NumTessSasn, only the first matching child is read, and a missing one gives
             // an empty string.
             socNavigazValueIterator.Create(current, runtime.GetAtomizedName(40), runtime.GetAtomizedName(1));
-            socNavigazOutput.WriteStringUnchecked(socNavigazValueIterator.MoveNext() ? socNavigazValueIterator.Current.Value : "");
+            output.WriteStringUnchecked(socNavigazValueIterator.MoveNext() ? socNavigazValueIterator.Current.Value : "");
         }
         else
         {
@@ -583,7 +578,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         // TipoPrescrizione always has content, and that content is one of only two values.
         output.WriteStartElementLocalName("TipoPrescrizione");
         output.StartElementContentUnchecked();
-        XmlQueryOutput tipoPrescrizioneOutput = output;
         tipoPrescrizioneIterator.Create(current, runtime.GetAtomizedName(41), runtime.GetAtomizedName(1));
         bool isF = false;
         while (!isF && tipoPrescrizioneIterator.MoveNext())
@@ -594,13 +588,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             isF = string.Equals(tipoPrescrizioneIterator.Current.Value, "F");
         }
 
-        tipoPrescrizioneOutput.WriteStringUnchecked(isF ? "F" : "P");
+        output.WriteStringUnchecked(isF ? "F" : "P");
         output.WriteEndElement();
         // Content is always started here, so the element holds an empty string when no value
         // exists.
         output.WriteStartElementLocalName("AddonListTitolarePaziente");
         output.StartElementContentUnchecked();
-        XmlQueryOutput addonOutput = output;
         string addon = "";
         bool addonFound = false;
         addonRootNavigator = SyncToNavigator(addonRootNavigator, current);
@@ -635,7 +628,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
 
         // The text is written even when empty, so AddonListTitolarePaziente is never a self-closed
         // element with no content started.
-        addonOutput.WriteStringUnchecked(addon);
+        output.WriteStringUnchecked(addon);
         output.WriteEndElement();
         // The same children named by atomized name 41 that set TipoPrescrizione feed
         // WriteBrancaAndCodEsenzione, but here

@@ -74,7 +74,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         }
         runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
         if (string.Equals(non_sostituibile.Value, "si")) {
-          XmlQueryOutput codeOutput = output;
           string code = null;
           if (string.Equals(codRegione.Value, "180")) {
             XPathNavigator regionRoot = SyncToNavigator(null, document);
@@ -150,7 +149,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
             code = XsltFunctions.Substring(plainText, 3d);
           }
-          codeOutput.WriteStringUnchecked(code);
+          output.WriteStringUnchecked(code);
         }
         XPathNavigator substitutionCode = runtime.EndRtfConstruction(out output);
         runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
@@ -181,7 +180,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
           }
         }
         if (hasNote && string.Equals(tipo_impegnativa.Value, "F")) {
-          XmlQueryOutput noteOutput = output;
           string noteText;
           if (string.Equals(substitutionCode.Value, "")) {
             XPathNavigator noteRoot = SyncToNavigator(null, document);
@@ -245,7 +243,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
             noteText = string.Concat(separator, suffixText);
           }
-          noteOutput.WriteStringUnchecked(noteText);
+          output.WriteStringUnchecked(noteText);
         }
         WriteMotivazNote(runtime, document, runtime.EndRtfConstruction(out output), substitutionCode, numero_nota, catalog, marca_urg_u, marca_urg_p, marca_urg_d, marca_urg_b, marca_sra, marca_sra_r, marca_sra_s, urgenza, farmaci_stampa_icd9, farmaci_lista_antibiotici, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56, marca_urg, nota_cuf_1, nota_cuf_2, num_riga, nota_cuf, io_id_prescrizione, codice_nomenclatore_tariffario, nome_prescrizione, non_sostituibile, motivo_per_non_sostituibile, solo_principio_attivo, numero_sedute, nota_accertamento_qta, nota_accertamento, descrizione);
     }

@@ -29,7 +29,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         if (string.Equals(codRegione.Value, "050")) {
             basis.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out runtimeOutput);
             if (string.Equals(tipo_impegnativa.Value, "A")) {
-                XmlQueryOutput runtimeOutput_0 = runtimeOutput;
                 a1Nav = SyncToNavigator(a1Nav, current);
                 a1Nav.MoveToRoot();
                 a1Root.Create(a1Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
@@ -52,10 +51,9 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                         }
                     }
                 }
-                runtimeOutput_0.WriteStringUnchecked(value_0);
+                runtimeOutput.WriteStringUnchecked(value_0);
             }
             else if (string.Equals(tipo_impegnativa.Value, "V")) {
-                XmlQueryOutput runtimeOutput_1 = runtimeOutput;
                 v1Nav = SyncToNavigator(v1Nav, current);
                 v1Nav.MoveToRoot();
                 v1Root.Create(v1Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
@@ -78,7 +76,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                         }
                     }
                 }
-                runtimeOutput_1.WriteStringUnchecked(value_1);
+                runtimeOutput.WriteStringUnchecked(value_1);
             }
             XPathNavigator recordedAccess = basis.EndRtfConstruction(out runtimeOutput);
             if (string.Equals(recordedAccess.Value, "1")) {
@@ -131,7 +129,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
         }
         else if (string.Equals(tipo_impegnativa.Value, "A")) {
-            XmlQueryOutput runtimeOutput_2 = runtimeOutput;
             a2Nav = SyncToNavigator(a2Nav, current);
             a2Nav.MoveToRoot();
             a2Root.Create(a2Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
@@ -154,10 +151,9 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     }
                 }
             }
-            runtimeOutput_2.WriteStringUnchecked(value_2);
+            runtimeOutput.WriteStringUnchecked(value_2);
         }
         else if (string.Equals(tipo_impegnativa.Value, "V")) {
-            XmlQueryOutput runtimeOutput_3 = runtimeOutput;
             v2Nav = SyncToNavigator(v2Nav, current);
             v2Nav.MoveToRoot();
             v2Root.Create(v2Nav, basis.GetAtomizedName(4), basis.GetAtomizedName(1));
@@ -180,7 +176,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     }
                 }
             }
-            runtimeOutput_3.WriteStringUnchecked(value_3);
+            runtimeOutput.WriteStringUnchecked(value_3);
         }
         XPathNavigator regionalAccessType = basis.EndRtfConstruction(out runtimeOutput);
         basis.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out runtimeOutput);

@@ -66,7 +66,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         XPathNavigator io_id_paziente = runtime.TextRtfConstruction(value, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         output.WriteStartElementLocalName("paziente_cellulare");
         output.StartElementContentUnchecked();
-        XmlQueryOutput output2 = output;
         navigatorThis = SyncToNavigator(null, context);
         navigatorThis.MoveToRoot();
         string str = null;
@@ -101,11 +100,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
                 }
             }
         }
-        output2.WriteStringUnchecked(str ?? "");
+        output.WriteStringUnchecked(str ?? "");
         output.WriteEndElement();
         output.WriteStartElementLocalName("paziente_telefono");
         output.StartElementContentUnchecked();
-        XmlQueryOutput output3 = output;
         navigatorThis = SyncToNavigator(null, context);
         navigatorThis.MoveToRoot();
         string str3 = null;
@@ -145,7 +143,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
                 }
             }
         }
-        output3.WriteStringUnchecked(str3 ?? "");
+        output.WriteStringUnchecked(str3 ?? "");
         output.WriteEndElement();
         navigatorThis = SyncToNavigator(null, context);
         navigatorThis.MoveToRoot();
@@ -178,7 +176,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         {
             output.WriteStartElementLocalName("informativa");
             output.StartElementContentUnchecked();
-            XmlQueryOutput output4 = output;
             navigatorThis = SyncToNavigator(null, context);
             navigatorThis.MoveToRoot();
             string str6 = null;
@@ -203,7 +200,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
                     }
                 }
             }
-            output4.WriteStringUnchecked(str6 ?? "");
+            output.WriteStringUnchecked(str6 ?? "");
             output.WriteEndElement();
         }
         navigatorThis = SyncToNavigator(null, context);
@@ -375,7 +372,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
     private static void WriteBetweenSeparators(XmlQueryRuntime runtime, IList<XPathNavigator> str, string carattere)
     {
         XmlQueryOutput output = runtime.Output;
-        XmlQueryOutput output2 = output;
         int defaultValue = -1;
         defaultValue++;
         string str2;
@@ -389,13 +385,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         {
             str2 = "";
         }
-        output2.WriteStringUnchecked(str2);
+        output.WriteStringUnchecked(str2);
     }
 
     private static void WriteBeforeSeparator(XmlQueryRuntime runtime, IList<XPathNavigator> str, string carattere)
     {
         XmlQueryOutput output = runtime.Output;
-        XmlQueryOutput output2 = output;
         int defaultValue = -1;
         defaultValue++;
         string str2;
@@ -411,7 +406,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
             index++;
             str2 = (index < str.Count) ? str[index].Value : "";
         }
-        output2.WriteStringUnchecked(str2);
+        output.WriteStringUnchecked(str2);
     }
 
     private static void WriteDesRegione(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator codRegione, XPathNavigator io_id_paziente)
@@ -532,7 +527,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("CfMedico1");
         output.StartElementContentUnchecked();
-        XmlQueryOutput output2 = output;
         string value = null;
         XPathNavigator navigatorThis;
         if (string.Equals(codRegione.Value, "070"))
@@ -607,7 +601,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
                 }
             }
         }
-        output2.WriteStringUnchecked(value ?? "");
+        output.WriteStringUnchecked(value ?? "");
         output.WriteEndElement();
         WriteCfMedico2(runtime, context, codRegione, io_id_paziente);
     }
