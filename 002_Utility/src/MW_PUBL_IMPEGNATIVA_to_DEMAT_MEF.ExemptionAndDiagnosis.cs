@@ -243,15 +243,15 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
         }
         // ----
 
-        XPathNavigator var3_rtf = runtime.EndRtfConstruction(out output);
+        XPathNavigator codEsenzione = runtime.EndRtfConstruction(out output);
         // <CodEsenzione>...</CodEsenzione>
         output.WriteStartElementLocalName("CodEsenzione");
         output.StartElementContentUnchecked();
-        output.WriteStringUnchecked(var3_rtf.Value);
+        output.WriteStringUnchecked(codEsenzione.Value);
         output.WriteEndElement();
         // ----
 
-        WriteNonEsenteAndReddito(runtime, current, var3_rtf, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa);
+        WriteNonEsenteAndReddito(runtime, current, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa);
     }
 
 
@@ -302,10 +302,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             var0_seq_content = iter.MoveNext() ? iter.Current.Value : "";
         }
 
-        XPathNavigator var6_rtf = runtime.TextRtfConstruction(var0_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator marca_non_esente = runtime.TextRtfConstruction(var0_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         // <NonEsente>...</NonEsente>
         output.WriteStartElementLocalName("NonEsente");
-        if (string.Equals(var6_rtf.Value, "true")) {
+        if (string.Equals(marca_non_esente.Value, "true")) {
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("1");
         }
@@ -388,7 +388,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
         }
         string var2_seq_content = found ? iter_11.Current.Value : "";
-        XPathNavigator var8_rtf = runtime.TextRtfConstruction(var2_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator opzione_icd9 = runtime.TextRtfConstruction(var2_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
 
         runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl", out output);
         // <xsl:choose>...</xsl:choose>
@@ -430,9 +430,9 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
         }
 
-        XPathNavigator var5_rtf = runtime.EndRtfConstruction(out output);
+        XPathNavigator diagnosi = runtime.EndRtfConstruction(out output);
         iter_16.Create(current, runtime.GetAtomizedName(57), runtime.GetAtomizedName(1));
-        WriteCodDiagnosiStampa(runtime, current, var7_rtf, var8_rtf, var5_rtf, runtime.TextRtfConstruction(iter_16.MoveNext() ? iter_16.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), var6_rtf, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione);
+        WriteCodDiagnosiStampa(runtime, current, var7_rtf, opzione_icd9, diagnosi, runtime.TextRtfConstruction(iter_16.MoveNext() ? iter_16.Current.Value : "", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl"), marca_non_esente, tipo_impegnativa, tipo_indirizzo, codice_pacc, motivo, io_id_paziente, codRegione, referring_doctor_contratto, testata_2, codEsenzione);
     }
 
 
@@ -522,17 +522,17 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             farmacoJ01 = string.Equals(XsltFunctions.Substring(var2_seq_content, 1d, 3d), "J01");   // [2]
         }
 
-        XPathNavigator var1_rtf = runtime.TextRtfConstruction(farmacoJ01 ? "true" : "false", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator farmaci_lista_antibiotici = runtime.TextRtfConstruction(farmacoJ01 ? "true" : "false", "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         // <xsl:variable name="farmaci_j">...</xsl:variable>
         string var1_seq_content;
-        if (string.Equals(farmaci_lista_56.Value, "true") || string.Equals(var1_rtf.Value, "true")) {
+        if (string.Equals(farmaci_lista_56.Value, "true") || string.Equals(farmaci_lista_antibiotici.Value, "true")) {
             var1_seq_content = "true";
         }
         else {
             var1_seq_content = "false";
         }
 
-        XPathNavigator var3_rtf = runtime.TextRtfConstruction(var1_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
+        XPathNavigator farmaci_j = runtime.TextRtfConstruction(var1_seq_content, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF.xsl");
         // ----
         // <xsl:if test="$codRegione = '150'">
         if (string.Equals(codRegione.Value, "150")) {
@@ -580,7 +580,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     string_0 = found ? iter_10.Current.Value : "";
                 }
                 // <xsl:when test="$opzione_icd9 = '7' and $farmaci_j = 'true'">
-                else if (string.Equals(opzione_icd9.Value, "7") && string.Equals(var3_rtf.Value, "true")) {
+                else if (string.Equals(opzione_icd9.Value, "7") && string.Equals(farmaci_j.Value, "true")) {
                     var2_cache = SyncToNavigator(var2_cache, current);
                     var2_cache.MoveToRoot();
                     iter_7.Create(var2_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
@@ -599,11 +599,11 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     string_0 = found ? iter_10.Current.Value : "";
                 }
                 // <xsl:when test="$opzione_icd9 = '7' and $farmaci_j != 'true'">
-                else if (string.Equals(opzione_icd9.Value, "7") && !string.Equals(var3_rtf.Value, "true")) {
+                else if (string.Equals(opzione_icd9.Value, "7") && !string.Equals(farmaci_j.Value, "true")) {
                     string_0 = "";
                 }
                 // <xsl:when test="$opzione_icd9 = '8' and $farmaci_j = 'true'">
-                else if (string.Equals(opzione_icd9.Value, "8") && string.Equals(var3_rtf.Value, "true")) {
+                else if (string.Equals(opzione_icd9.Value, "8") && string.Equals(farmaci_j.Value, "true")) {
                     var2_cache = SyncToNavigator(var2_cache, current);
                     var2_cache.MoveToRoot();
                     iter_7.Create(var2_cache, runtime.GetAtomizedName(4), runtime.GetAtomizedName(1));
@@ -622,7 +622,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
                     string_0 = found ? iter_10.Current.Value : "";
                 }
                 // <xsl:when test="$opzione_icd9 = '8' and $farmaci_j != 'true'">
-                else if (string.Equals(opzione_icd9.Value, "8") && !string.Equals(var3_rtf.Value, "true")) {
+                else if (string.Equals(opzione_icd9.Value, "8") && !string.Equals(farmaci_j.Value, "true")) {
                     string_0 = "";
                 }
                 // <xsl:otherwise>
@@ -637,7 +637,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF {
             }
         }
         // ----
-        WriteDiagnosisAndVisit(runtime, current, var3_rtf, var1_rtf, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
+        WriteDiagnosisAndVisit(runtime, current, farmaci_j, farmaci_lista_antibiotici, codEsenzione, testata_2, referring_doctor_contratto, codRegione, io_id_paziente, motivo, codice_pacc, tipo_indirizzo, tipo_impegnativa, marca_non_esente, marca_r, diagnosi, opzione_icd9, farmaci_lista_56);
     }
 
     private static void WriteDiagnosisAndVisit(XmlQueryRuntime runtime, 
