@@ -326,7 +326,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
 
     private static void FilterAlphanumeric(XmlQueryRuntime runtime, XPathNavigator str)
     {
-        XmlQueryOutput output = runtime.Output;
         string prefisso = "";
         XmlQueryNodeSequence sequenceThis = XmlQueryNodeSequence.CreateOrReuse(null, str);
         AppendAlphanumeric(runtime, prefisso, sequenceThis);
@@ -334,7 +333,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_MEF
 
     private static void FilterPrintable(XmlQueryRuntime runtime, IList<XPathNavigator> str)
     {
-        XmlQueryOutput output = runtime.Output;
         AppendPrintable(runtime, "", XmlILStorageConverter.NavigatorsToItems(str));
     }
 
