@@ -18,7 +18,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
     /// before the first match and then sTo, and recurses on the text after the match. For example
     /// "a;b;c" with ";" to "," writes "a", ",", "b", ",", "c".
     /// </summary>
-    private static void c(XmlQueryRuntime runtime, IList<XPathItem> sString, String sFrom, String sTo) {
+    private static void ReplaceString(XmlQueryRuntime runtime, IList<XPathItem> sString, String sFrom, String sTo) {
         XmlQueryOutput output = runtime.Output;
         XmlQueryItemSequence rest = default (XmlQueryItemSequence);
         if (XsltFunctions.Contains(XsltConvert.ToString(sString), sFrom)) {
@@ -28,14 +28,14 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             // The remainder is wrapped as a one-item string sequence so it can be passed back in
             // as sString.
             rest = XmlQueryItemSequence.CreateOrReuse(rest, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(sString), sFrom), 0, runtime));
-            MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.c(nextRuntime, rest, sFrom, sTo);
+            MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.ReplaceString(nextRuntime, rest, sFrom, sTo);
             return;
         }
         // No match is left, so the rest is written unchanged and the recursion ends.
         output.WriteString(XsltConvert.ToString(sString));
     }
     /// <summary>
-    /// Does the same recursive replacement as c, but writes text as it is when text
+    /// Does the same recursive replacement as ReplaceString, but writes text as it is when text
     /// equals the empty string or replace has no characters.
     /// </summary>
     private static void ReplaceText(XmlQueryRuntime runtime, IList<XPathItem> text, String replace, String by) {
@@ -164,7 +164,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
     /// Starts printable filtering with an empty accumulator. Only the first node's string value is
     /// filtered.
     /// </summary>
-    private static void j(XmlQueryRuntime runtime, IList<XPathNavigator> str) {
+    private static void FilterPrintable(XmlQueryRuntime runtime, IList<XPathNavigator> str) {
         XmlQueryOutput output = runtime.Output;
         MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.FilterPrintableFrom(runtime, "", XmlILStorageConverter.NavigatorsToItems(str));
     }

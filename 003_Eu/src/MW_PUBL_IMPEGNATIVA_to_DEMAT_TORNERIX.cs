@@ -27,12 +27,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
     iterator.Create(runtime.ExternalContext.DefaultDataSource, runtime.GetAtomizedName(71), runtime.GetAtomizedName(1));
     while (iterator.MoveNext())
     {
-      b(runtime, iterator.Current);
+      WriteClinicalDocument(runtime, iterator.Current);
     }
     output.WriteEndRoot();
   }
 
-  private static void b(XmlQueryRuntime runtime, XPathNavigator context)
+  private static void WriteClinicalDocument(XmlQueryRuntime runtime, XPathNavigator context)
   {
     const string stylesheetUri = "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl";
     XmlQueryOutput output = runtime.Output;
@@ -233,7 +233,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
     string catalogTitle = catalogName.Value + " - " + catalogVersion.Value;
     string catalogRoot = "2.16.840.1.113883.2.9.2." + regionCode.Value + ".6.11";
 
-    n(runtime, context, ptCodes, transportFlag, prescriptionType, matchedCode, combinedNote, detailValue, firstNote, secondNote,
+    WriteHeaderIdsAndTitle(runtime, context, ptCodes, transportFlag, prescriptionType, matchedCode, combinedNote, detailValue, firstNote, secondNote,
       prescriptionKind, organizationCode, prescriberDescription, prescriberCategory, prescriberRole, authorOrganizationCode, authorOrganizationName,
       firstSectionText, secondSectionText, thirdSectionText, nullFlag, priorityName, priorityCode, priorityHl7Code, priorityShortCode,
       encounterCode, assistanceDescription, assistanceType, accessType, accessCode,
