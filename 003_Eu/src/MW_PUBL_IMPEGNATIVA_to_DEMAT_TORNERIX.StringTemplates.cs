@@ -68,7 +68,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
     /// Starts alphanumeric filtering of str's string value with an empty accumulator.
     /// </summary>
     private static void FilterAlphanumeric(XmlQueryRuntime runtime, XPathNavigator str) {
-        XmlQueryOutput output = runtime.Output;
         XmlQueryRuntime nextRuntime = runtime;
         String prefix = "";
         XmlQueryNodeSequence nodes = default (XmlQueryNodeSequence);
@@ -165,7 +164,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
     /// filtered.
     /// </summary>
     private static void FilterPrintable(XmlQueryRuntime runtime, IList<XPathNavigator> str) {
-        XmlQueryOutput output = runtime.Output;
         MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.FilterPrintableFrom(runtime, "", XmlILStorageConverter.NavigatorsToItems(str));
     }
     /// <summary>
