@@ -91,7 +91,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         // nothing.
         output.WriteStartElementUnchecked("p", "houseNumber", "urn:hl7-org:v3epre");
         output.StartElementContentUnchecked();
-        XmlQueryOutput houseNumberOutput = output;
         
         // Level one walks the child elements of the context node that match atomized local name 88
         // in namespace atom 1. The same outer names (88, 89, 90, 103) are repeated for every value
@@ -134,13 +133,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             }
         }
         // The found text, or the empty default, is written as escaped text content of houseNumber.
-        houseNumberOutput.WriteStringUnchecked(houseNumber);
+        output.WriteStringUnchecked(houseNumber);
         output.WriteEndElementUnchecked("p", "houseNumber", "urn:hl7-org:v3epre");
         // streetName opens only after houseNumber is closed. This keeps the children in the fixed
         // order houseNumber, streetName, postalCode, city, county.
         output.WriteStartElementUnchecked("p", "streetName", "urn:hl7-org:v3epre");
         output.StartElementContentUnchecked();
-        XmlQueryOutput streetNameOutput = output;
         
         // The walk restarts from contextNode with fresh iterators, so this result does not depend
         // on where the house-number search stopped.
@@ -166,11 +164,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             }
         }
         // An empty streetName is written when no fourth-level node has a matching child.
-        streetNameOutput.WriteStringUnchecked(streetName);
+        output.WriteStringUnchecked(streetName);
         output.WriteEndElementUnchecked("p", "streetName", "urn:hl7-org:v3epre");
         output.WriteStartElementUnchecked("p", "postalCode", "urn:hl7-org:v3epre");
         output.StartElementContentUnchecked();
-        XmlQueryOutput postalCodeOutput = output;
         
         // The postal-code walk uses the same four outer levels, starting again at the context
         // node.
@@ -197,11 +194,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         }
         // The string is written as text, not as a number, so leading zeros in the source value are
         // kept exactly as found.
-        postalCodeOutput.WriteStringUnchecked(postalCode);
+        output.WriteStringUnchecked(postalCode);
         output.WriteEndElementUnchecked("p", "postalCode", "urn:hl7-org:v3epre");
         output.WriteStartElementUnchecked("p", "city", "urn:hl7-org:v3epre");
         output.StartElementContentUnchecked();
-        XmlQueryOutput cityOutput = output;
         
         // The city walk uses the same four outer levels, starting again at the context node.
         cityIter1.Create(contextNode, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
@@ -225,11 +221,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             }
         }
         // The found text, or the empty default, becomes the text content of city.
-        cityOutput.WriteStringUnchecked(city);
+        output.WriteStringUnchecked(city);
         output.WriteEndElementUnchecked("p", "city", "urn:hl7-org:v3epre");
         output.WriteStartElementUnchecked("p", "county", "urn:hl7-org:v3epre");
         output.StartElementContentUnchecked();
-        XmlQueryOutput countyOutput = output;
         
         // The county walk repeats the same four-level descent from the context node.
         countyIter1.Create(contextNode, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
@@ -254,7 +249,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             }
         }
         // county is the last child of addr, and its text is written before the closing tags.
-        countyOutput.WriteStringUnchecked(county);
+        output.WriteStringUnchecked(county);
         output.WriteEndElementUnchecked("p", "county", "urn:hl7-org:v3epre");
         // Closes addr with the checked call. telecom is then written as the next sibling of addr,
         // not inside it.
@@ -267,16 +262,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         // The phone string goes into the value attribute, and telecom gets no element content. The
         // attribute has to be ended before the element can be closed.
         output.WriteStartAttributeUnchecked("value");
-        // This is the same writer under another name; text written through it becomes the
-        // attribute's value.
-        XmlQueryOutput telecomOutput = output;
         
         // A fixed prefix placed before the found number. It is emitted even when no number is
         // found.
         string phonePrefix = "+39|";
-        // Same runtime object under another name. It is used only to build the text fragment
-        // below.
-        XmlQueryRuntime rtfRuntime = runtime;
         
         // The telephone walk uses the same four outer levels from the context node.
         telecomIter1.Create(contextNode, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
@@ -305,7 +294,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         // same text back, so the attribute is the prefix joined to that text. For example, a
         // source value of 123 gives "+39|123", and a missing one gives "+39|". The second argument
         // is the fragment's base URI and does not change the text.
-        telecomOutput.WriteStringUnchecked(string.Concat(phonePrefix, rtfRuntime.TextRtfConstruction(phone, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value));
+        output.WriteStringUnchecked(string.Concat(phonePrefix, runtime.TextRtfConstruction(phone, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value));
         // Ends the value attribute before the element close below. Without this, the attribute
         // would still be open when telecom ends.
         output.WriteEndAttributeUnchecked();

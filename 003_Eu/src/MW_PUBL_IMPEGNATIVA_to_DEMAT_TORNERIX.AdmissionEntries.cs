@@ -75,8 +75,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                         output.WriteStartElementUnchecked("p", "code", "urn:hl7-org:v3epre");
                         output.WriteStartAttributeUnchecked(string.Empty, "code", string.Empty);
                         {
-                            XmlQueryOutput attributeOutput = output;
-                            XmlQueryRuntime attributeRuntime = runtime;
                             // First pass: scans the item's matching children and takes the value
                             // of the first matching grandchild, stopping at the first hit. A child
                             // with no such grandchild is skipped and the scan moves on.
@@ -116,7 +114,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                             }
                             // TextRtfConstruction wraps the string in a text fragment and reads
                             // back its Value, which returns the same string.
-                            attributeOutput.WriteStringUnchecked(attributeRuntime.TextRtfConstruction(codeValue, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value);
+                            output.WriteStringUnchecked(runtime.TextRtfConstruction(codeValue, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value);
                         }
                         output.WriteEndAttributeUnchecked();
                         // The code system OID and version come from parameters and are the same

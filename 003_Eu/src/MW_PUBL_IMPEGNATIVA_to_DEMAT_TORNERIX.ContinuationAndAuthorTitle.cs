@@ -64,11 +64,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
             output.WriteStringUnchecked("TDL");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("code");
-            // The local aliases keep a handle on the writer and the runtime while the code
-            // attribute is still open. The loop below runs between WriteStartAttributeUnchecked
-            // and WriteEndAttributeUnchecked.
-            XmlQueryOutput output1 = output;
-            XmlQueryRuntime runtime1 = runtime;
             // Walks the child elements of var_br whose local name and namespace are the atomized
             // entries 128 and 1 of the runtime's name table.
             iter.Create(var_br, runtime.GetAtomizedName(128), runtime.GetAtomizedName(1));
@@ -88,7 +83,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
             }
             // TextRtfConstruction wraps the string in a text-only tree fragment tied to the given
             // base URI. Value returns the same "0" or "1", which becomes the attribute text.
-            output1.WriteStringUnchecked(runtime1.TextRtfConstruction(code, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value);
+            output.WriteStringUnchecked(runtime.TextRtfConstruction(code, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value);
             output.WriteEndAttributeUnchecked();
             output.StartElementContentUnchecked();
             // The elements are closed in reverse order of opening: code, then act. The plain
@@ -112,12 +107,11 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                 output.StartElementContentUnchecked();
                 output.WriteStartElementUnchecked("", "high", "urn:hl7-org:v3");
                 output.WriteStartAttributeUnchecked("value");
-                XmlQueryOutput output2 = output;
                 // Scans again from the start because iter2 has already moved past the child. The
                 // value is written raw, without normalisation. For example, "  2 " passes the
                 // length test as "2" but is written as "  2 ".
                 iter3.Create(var_br, runtime.GetAtomizedName(126), runtime.GetAtomizedName(1));
-                output2.WriteStringUnchecked(iter3.MoveNext() ? iter3.Current.Value : string.Empty);
+                output.WriteStringUnchecked(iter3.MoveNext() ? iter3.Current.Value : string.Empty);
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
                 output.WriteEndElementUnchecked("", "high", "urn:hl7-org:v3");

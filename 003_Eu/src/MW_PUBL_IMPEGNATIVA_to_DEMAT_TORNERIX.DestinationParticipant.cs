@@ -23,8 +23,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         // an iterator each time it is called, so the default values only matter until a lookup
         // first runs.
         ElementContentIterator _for1 = default(ElementContentIterator), _for2 = default(ElementContentIterator), _for3 = default(ElementContentIterator), _for4 = default(ElementContentIterator), _for5 = default(ElementContentIterator), _for6 = default(ElementContentIterator), _for7 = default(ElementContentIterator), _for8 = default(ElementContentIterator), _for9 = default(ElementContentIterator), _for10 = default(ElementContentIterator), _for11 = default(ElementContentIterator), _for12 = default(ElementContentIterator), _for13 = default(ElementContentIterator), _for14 = default(ElementContentIterator), _for15 = default(ElementContentIterator), _for16 = default(ElementContentIterator), _for17 = default(ElementContentIterator), _for18 = default(ElementContentIterator), _for19 = default(ElementContentIterator), _for20 = default(ElementContentIterator), _for21 = default(ElementContentIterator), _for22 = default(ElementContentIterator), _for23 = default(ElementContentIterator), _for24 = default(ElementContentIterator), _for25 = default(ElementContentIterator);
-        // output1 to output4 below are just other names for this same writer. All output goes
-        // through this one writer in the order it is called.
         XmlQueryOutput output = runtime.Output;
         // The participant element and all its children are written in the urn:hl7-org:v3epre
         // namespace with the prefix p.
@@ -77,7 +75,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             output.StartElementContentUnchecked();
             output.WriteStartElementUnchecked("p", "realmCode", "urn:hl7-org:v3epre");
             output.WriteStartAttributeUnchecked("code");
-            XmlQueryOutput output1 = output;
             // This repeats the first lookup over the same path and leaf, so string2 gets the same
             // value that passed the length test.
             _for6.Create(container, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
@@ -101,14 +98,13 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             }
             // The region code goes straight into the code attribute. Here it is known to be
             // non-empty.
-            output1.WriteStringUnchecked(string2);
+            output.WriteStringUnchecked(string2);
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("codeSystem");
             // codeSystem is a fixed identifier string. It is not taken from the data.
             output.WriteStringUnchecked("2.16.840.1.113883.2.9.2.90.4.99.11");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("displayName");
-            XmlQueryOutput output2 = output;
             // displayName searches for a different leaf along the same path as a separate search.
             // It can therefore come from a different fourth-level element than the code did: if
             // the first one holds only the code leaf and the second only this leaf, each attribute
@@ -134,7 +130,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             }
             // If no displayName leaf is found, the attribute is still written, with an empty
             // value.
-            output2.WriteStringUnchecked(string3);
+            output.WriteStringUnchecked(string3);
             output.WriteEndAttributeUnchecked();
             // Starting content and then ending at once leaves realmCode as an element with
             // attributes only and no children.
@@ -145,7 +141,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         // may not have been ended already, depending on whether realmCode was written.
         output.WriteStartElement("p", "code", "urn:hl7-org:v3epre");
         output.WriteStartAttributeUnchecked("code");
-        XmlQueryOutput output3 = output;
         // The code lookup follows the same path with another leaf name. Unlike realmCode, the code
         // element does not depend on this value being present.
         _for16.Create(container, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
@@ -168,14 +163,13 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             }
         }
         // If the leaf is missing, the code attribute is still written, with an empty value.
-        output3.WriteStringUnchecked(string4);
+        output.WriteStringUnchecked(string4);
         output.WriteEndAttributeUnchecked();
         output.WriteStartAttributeUnchecked("codeSystem");
         // A fixed codeSystem identifier, different from the one used for realmCode.
         output.WriteStringUnchecked("2.16.840.1.113883.2.9.2.90.4.99.09");
         output.WriteEndAttributeUnchecked();
         output.WriteStartAttributeUnchecked("displayName");
-        XmlQueryOutput output4 = output;
         // The last lookup takes a fourth leaf name for displayName. Again it is searched on its
         // own, apart from the code value above.
         _for21.Create(container, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
@@ -197,7 +191,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                 }
             }
         }
-        output4.WriteStringUnchecked(string5);
+        output.WriteStringUnchecked(string5);
         output.WriteEndAttributeUnchecked();
         // This closes the code element. It has attributes only and no children.
         output.WriteEndElement();

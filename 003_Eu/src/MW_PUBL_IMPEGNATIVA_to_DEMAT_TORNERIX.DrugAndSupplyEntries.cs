@@ -73,12 +73,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
             {
                 // Incremented before any output, so the first item is numbered 1.
                 position++;
-                System.Xml.Xsl.Runtime.XmlQueryRuntime codeRuntime = runtime;
                 _iter2.Create(_iter1.Current, runtime.GetAtomizedName(20), runtime.GetAtomizedName(1));
                 // Only the first child at name index 20 is read. An item without one gets an empty
                 // productCode, which becomes code NC further down.
-                System.Xml.XPath.XPathNavigator productCode = codeRuntime.TextRtfConstruction((_iter2.MoveNext() == true) ? _iter2.Current.Value : string.Empty, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
-                System.Xml.Xsl.Runtime.XmlQueryRuntime quantityRuntime = runtime;
+                System.Xml.XPath.XPathNavigator productCode = runtime.TextRtfConstruction((_iter2.MoveNext() == true) ? _iter2.Current.Value : string.Empty, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
                 // Climbs from the item to its parent, the outer element, and then to that
                 // element's parent, which is the input node. Every item therefore searches the
                 // same rule tree, whichever outer element it sits in.
@@ -116,14 +114,13 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                                         if (ruleNavigator.MoveToAttribute(runtime.GetAtomizedName(85), runtime.GetAtomizedName(1)))
                                         {
                                             string ruleValue = ruleNavigator.Value;
-                                            System.Xml.Xsl.Runtime.XmlQueryRuntime compareRuntime = runtime;
                                             // Compares the rule's attribute with the item's
                                             // attribute of the same name, ordinally and
                                             // case-sensitively. An item without that attribute
                                             // compares as the empty string, so it can only match a
                                             // rule whose attribute is also empty.
                                             currentNavigator = SyncToNavigator(currentNavigator, _iter1.Current);
-                                            if (string.Equals(ruleValue, compareRuntime.TextRtfConstruction((currentNavigator.MoveToAttribute(runtime.GetAtomizedName(85), runtime.GetAtomizedName(1))) ? currentNavigator.Value : string.Empty, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value))
+                                            if (string.Equals(ruleValue, runtime.TextRtfConstruction((currentNavigator.MoveToAttribute(runtime.GetAtomizedName(85), runtime.GetAtomizedName(1))) ? currentNavigator.Value : string.Empty, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value))
                                             {
                                                 // A matching rule without a child at name index 86
                                                 // leaves found false. The search then carries on to
@@ -146,7 +143,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                 }
                 // Built after the search, so every path through the nested loops, including a
                 // failed climb, ends here with either the found text or the empty string.
-                System.Xml.XPath.XPathNavigator quantity = quantityRuntime.TextRtfConstruction(quantityText, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
+                System.Xml.XPath.XPathNavigator quantity = runtime.TextRtfConstruction(quantityText, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
                 // Each entry is its own element carrying the default and xsi namespace
                 // declarations. It is closed by the checked WriteEndElement at the end of the item
                 // loop.
@@ -211,7 +208,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                 output.WriteStartAttributeUnchecked("displayName");
                 System.Xml.Xsl.Runtime.XmlQueryOutput attributeOutput = output;
                 runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl", out output);
-                System.Xml.Xsl.Runtime.XmlQueryRuntime displayRuntime = runtime;
                 // Reset for each item so that description nodes from the previous item are not
                 // carried into this one.
                 descriptionSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(descriptionSequence);
@@ -228,7 +224,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                 }
                 // Called while output is still redirected, so anything written to output at this
                 // point goes into the temporary tree and not into the entry.
-                FilterPrintable(displayRuntime, descriptionSequence);
+                FilterPrintable(runtime, descriptionSequence);
                 // EndRtfConstruction restores output to the real writer and returns the temporary
                 // tree. The tree's string value becomes the displayName text, written through the
                 // saved attributeOutput.

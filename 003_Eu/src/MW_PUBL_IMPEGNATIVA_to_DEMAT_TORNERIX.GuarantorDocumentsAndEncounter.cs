@@ -32,8 +32,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
         // The writer keeps a stack of open elements, so every start written below is matched by an
         // end in reverse order.
         XmlQueryOutput output = runtime.Output;
-        // The same runtime object under a second name, used only to build text fragments.
-        XmlQueryRuntime queryRuntime = runtime;
 
         // Becomes true when some element reached by the child path 50, 51, 67, 5, 68 (by
         // atomized-name index) has a string value other than the empty string. Whitespace-only
@@ -140,7 +138,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
 
         // Wraps the prefix as a text-only result tree fragment so it can be handed to WriteStructuredBody as a node.
         // Reading .Value on it returns the same string, which the extension below uses.
-        XPathNavigator extensionPrefixRtf = queryRuntime.TextRtfConstruction(extensionPrefix, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
+        XPathNavigator extensionPrefixRtf = runtime.TextRtfConstruction(extensionPrefix, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
         // The guarantor block is written only when both values still hold something after
         // normalize-space. For example, "  " gives length 0 and skips the whole participant, while
         // " 12 " passes. The values written inside are the raw strings, not the normalized ones.

@@ -48,7 +48,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                     position++;
                     XPathNavigator positionText = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(position)), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
                     XPathNavigator reference = runtime.TextRtfConstruction("prest_" + positionText.Value, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
-                    XmlQueryRuntime codeRuntime = runtime;
                     codeListIterator.Create(itemIterator.Current, runtime.GetAtomizedName(94), runtime.GetAtomizedName(1));
                     string firstCode;
                     while (true)
@@ -78,11 +77,9 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                     }
                     else
                         code = "TODO";
-                    XPathNavigator codeText = codeRuntime.TextRtfConstruction(code, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
-                    XmlQueryRuntime idRuntime = runtime;
+                    XPathNavigator codeText = runtime.TextRtfConstruction(code, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
                     idNavigator = SyncToNavigator(idNavigator, itemIterator.Current);
-                    XPathNavigator itemId = idRuntime.TextRtfConstruction((!idNavigator.MoveToAttribute(runtime.GetAtomizedName(85), runtime.GetAtomizedName(1)) ? "" : idNavigator.Value), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
-                    XmlQueryRuntime repeatRuntime = runtime;
+                    XPathNavigator itemId = runtime.TextRtfConstruction((!idNavigator.MoveToAttribute(runtime.GetAtomizedName(85), runtime.GetAtomizedName(1)) ? "" : idNavigator.Value), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
                     parentNavigator = SyncToNavigator(parentNavigator, itemIterator.Current);
                     string repeatValue;
                     if (parentNavigator.MoveToParent())
@@ -123,11 +120,9 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                     }
                     else
                         repeatValue = "";
-                    XPathNavigator repeatNumber = repeatRuntime.TextRtfConstruction(repeatValue, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
-                    XmlQueryRuntime diagnosisKeyRuntime = runtime;
+                    XPathNavigator repeatNumber = runtime.TextRtfConstruction(repeatValue, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
                     diagnosisKeyNavigator = SyncToNavigator(diagnosisKeyNavigator, itemIterator.Current);
-                    XPathNavigator diagnosisKey = diagnosisKeyRuntime.TextRtfConstruction((!diagnosisKeyNavigator.MoveToAttribute(runtime.GetAtomizedName(87), runtime.GetAtomizedName(1)) ? "" : diagnosisKeyNavigator.Value), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
-                    XmlQueryRuntime diagnosisRuntime = runtime;
+                    XPathNavigator diagnosisKey = runtime.TextRtfConstruction((!diagnosisKeyNavigator.MoveToAttribute(runtime.GetAtomizedName(87), runtime.GetAtomizedName(1)) ? "" : diagnosisKeyNavigator.Value), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
                     diagnosisParentNavigator = SyncToNavigator(diagnosisParentNavigator, itemIterator.Current);
                     string diagnosisValue;
                     if (diagnosisParentNavigator.MoveToParent())
@@ -160,10 +155,9 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                     }
                     else
                         diagnosisValue = "";
-                    XPathNavigator diagnosisCode = diagnosisRuntime.TextRtfConstruction(diagnosisValue, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
-                    XmlQueryRuntime accessRuntime = runtime;
+                    XPathNavigator diagnosisCode = runtime.TextRtfConstruction(diagnosisValue, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
                     accessTypeIterator.Create(itemIterator.Current, runtime.GetAtomizedName(109), runtime.GetAtomizedName(1));
-                    XPathNavigator accessType = accessRuntime.TextRtfConstruction((!accessTypeIterator.MoveNext() ? "" : accessTypeIterator.Current.Value), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
+                    XPathNavigator accessType = runtime.TextRtfConstruction((!accessTypeIterator.MoveNext() ? "" : accessTypeIterator.Current.Value), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
                     output.WriteStartElement("p", "entry", "urn:hl7-org:v3epre");
                     output.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
                     output.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");

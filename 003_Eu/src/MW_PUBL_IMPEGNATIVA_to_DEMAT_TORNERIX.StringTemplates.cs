@@ -24,11 +24,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         if (XsltFunctions.Contains(XsltConvert.ToString(sString), sFrom)) {
             output.WriteString(XsltFunctions.SubstringBefore(XsltConvert.ToString(sString), sFrom));
             output.WriteString(sTo);
-            XmlQueryRuntime nextRuntime = runtime;
             // The remainder is wrapped as a one-item string sequence so it can be passed back in
             // as sString.
             rest = XmlQueryItemSequence.CreateOrReuse(rest, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(sString), sFrom), 0, runtime));
-            MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.ReplaceString(nextRuntime, rest, sFrom, sTo);
+            MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.ReplaceString(runtime, rest, sFrom, sTo);
             return;
         }
         // No match is left, so the rest is written unchanged and the recursion ends.
@@ -54,11 +53,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             if (XsltFunctions.Contains(XsltConvert.ToString(text), replace)) {
                 output.WriteString(XsltFunctions.SubstringBefore(XsltConvert.ToString(text), replace));
                 output.WriteString(by);
-                XmlQueryRuntime nextRuntime = runtime;
                 rest = XmlQueryItemSequence.CreateOrReuse(rest, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(text), replace), 0, runtime));
                 // Recursion covers only the part after the match, so output already written is not
                 // searched again: replacing "a" by "aa" in "a" gives "aa", not endless growth.
-                MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.ReplaceText(nextRuntime, rest, replace, by);
+                MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.ReplaceText(runtime, rest, replace, by);
                 return;
             }
             output.WriteString(XsltConvert.ToString(text));
@@ -68,11 +66,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
     /// Starts alphanumeric filtering of str's string value with an empty accumulator.
     /// </summary>
     private static void FilterAlphanumeric(XmlQueryRuntime runtime, XPathNavigator str) {
-        XmlQueryRuntime nextRuntime = runtime;
         String prefix = "";
         XmlQueryNodeSequence nodes = default (XmlQueryNodeSequence);
         nodes = XmlQueryNodeSequence.CreateOrReuse(nodes, str);
-        MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.FilterAlphanumericFrom(nextRuntime, prefix, nodes);
+        MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.FilterAlphanumericFrom(runtime, prefix, nodes);
     }
     /// <summary>
     /// Handles one character per call: prefisso holds the characters kept so far, and when the
@@ -90,7 +87,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         if (library.EqualityOperator(opCode, left, empty)) {
             output.WriteString(prefisso);
         } else {
-            XmlQueryRuntime nextRuntime = runtime;
             String prefix = prefisso;
             // Output is redirected into a temporary fragment, so WriteIfAlphanumeric's write is
             // captured as a string rather than reaching the result. EndRtfConstruction restores
@@ -101,7 +97,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             // XPath substring from position 2 drops the first character, so a one-character string
             // becomes empty and reaches the base case.
             rest = XmlQueryItemSequence.CreateOrReuse(rest, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString(str), 2d), 0, runtime));
-            MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.FilterAlphanumericFrom(nextRuntime, nextPrefix, rest);
+            MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.FilterAlphanumericFrom(runtime, nextPrefix, rest);
             return;
         }
     }
@@ -126,7 +122,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         // Each index starts at -1 and is moved to 0, so only the first node is ever read.
         index = checked ((int) (unchecked (index + 1)));
         if (((index >= data_mw.Count) ? "" : data_mw[index].Value).Length > 0) {
-            XmlQueryOutput writer = output;
             int yearIndex = -1;
             yearIndex = checked ((int) (unchecked (yearIndex + 1)));
             String year = XsltFunctions.Substring(((yearIndex >= data_mw.Count) ? "":data_mw[yearIndex].Value), 1d, 4d);
@@ -135,7 +130,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             String month = XsltFunctions.Substring(((monthIndex >= data_mw.Count) ? "":data_mw[monthIndex].Value), 6d, 2d);
             int dayIndex = -1;
             dayIndex = checked ((int) (unchecked (dayIndex + 1)));
-            writer.WriteStringUnchecked(String.Concat(year, month, XsltFunctions.Substring(((dayIndex >= data_mw.Count) ? "":data_mw[dayIndex].Value), 9d, 2d)));
+            output.WriteStringUnchecked(String.Concat(year, month, XsltFunctions.Substring(((dayIndex >= data_mw.Count) ? "":data_mw[dayIndex].Value), 9d, 2d)));
         }
     }
     /// <summary>
@@ -147,7 +142,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         int index = -1;
         index = checked ((int) (unchecked (index + 1)));
         if (((index >= ora_mw.Count) ? "" : ora_mw[index].Value).Length > 0) {
-            XmlQueryOutput writer = output;
             int hourIndex = -1;
             hourIndex = checked ((int) (unchecked (hourIndex + 1)));
             String hours = XsltFunctions.Substring(((hourIndex >= ora_mw.Count) ? "":ora_mw[hourIndex].Value), 1d, 2d);
@@ -156,7 +150,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             String minutes = XsltFunctions.Substring(((minuteIndex >= ora_mw.Count) ? "":ora_mw[minuteIndex].Value), 4d, 2d);
             int secondIndex = -1;
             secondIndex = checked ((int) (unchecked (secondIndex + 1)));
-            writer.WriteStringUnchecked(String.Concat(hours, minutes, XsltFunctions.Substring(((secondIndex >= ora_mw.Count) ? "":ora_mw[secondIndex].Value), 7d, 2d)));
+            output.WriteStringUnchecked(String.Concat(hours, minutes, XsltFunctions.Substring(((secondIndex >= ora_mw.Count) ? "":ora_mw[secondIndex].Value), 7d, 2d)));
         }
     }
     /// <summary>
@@ -181,7 +175,6 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         if (library.EqualityOperator(opCode, left, empty)) {
             output.WriteString(prefisso);
         } else {
-            XmlQueryRuntime nextRuntime = runtime;
             String prefix = prefisso;
             // Restoring output before the recursive call keeps the final write going to the real
             // result and not into the fragment.
@@ -189,7 +182,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteIfPrintable(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1d, 1d));
             String nextPrefix = String.Concat(prefix, runtime.EndRtfConstruction(out output).Value);
             rest = XmlQueryItemSequence.CreateOrReuse(rest, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString(str), 2d), 0, runtime));
-            MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.FilterPrintableFrom(nextRuntime, nextPrefix, rest);
+            MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.FilterPrintableFrom(runtime, nextPrefix, rest);
             return;
         }
     }
@@ -211,12 +204,11 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
     /// </summary>
     private static void RemoveNonDigits(XmlQueryRuntime runtime, IList<XPathNavigator> @string) {
         XmlQueryOutput output = runtime.Output;
-        XmlQueryOutput writer = output;
         int valueIndex = -1;
         valueIndex = checked ((int) (unchecked (valueIndex + 1)));
         String value = ((valueIndex >= @string.Count) ? "" : @string[valueIndex].Value);
         int charsIndex = -1;
         charsIndex = checked ((int) (unchecked (charsIndex + 1)));
-        writer.WriteStringUnchecked(XsltFunctions.Translate(value, XsltFunctions.Translate(((charsIndex >= @string.Count) ? "":@string[charsIndex].Value), "0123456789", ""), ""));
+        output.WriteStringUnchecked(XsltFunctions.Translate(value, XsltFunctions.Translate(((charsIndex >= @string.Count) ? "":@string[charsIndex].Value), "0123456789", ""), ""));
     }
 }
