@@ -76,7 +76,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                 _iter2.Create(_iter1.Current, runtime.GetAtomizedName(20), runtime.GetAtomizedName(1));
                 // Only the first child at name index 20 is read. An item without one gets an empty
                 // productCode, which becomes code NC further down.
-                System.Xml.XPath.XPathNavigator productCode = runtime.TextRtfConstruction((_iter2.MoveNext() == true) ? _iter2.Current.Value : string.Empty, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
+                System.Xml.XPath.XPathNavigator productCode = runtime.TextRtfConstruction(_iter2.MoveNext() ? _iter2.Current.Value : string.Empty, "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
                 // Climbs from the item to its parent, the outer element, and then to that
                 // element's parent, which is the input node. Every item therefore searches the
                 // same rule tree, whichever outer element it sits in.

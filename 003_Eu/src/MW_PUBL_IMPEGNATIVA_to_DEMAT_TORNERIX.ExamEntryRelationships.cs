@@ -49,12 +49,12 @@
             XmlQueryOutput output = runtime.Output;
             // A session entry needs a non-empty value. The test is an exact string comparison, so
             // a value of only spaces counts as filled.
-            if ((string.Equals(numero_sedute.Value, "")) == (false)) {
+            if (!string.Equals(numero_sedute.Value, "")) {
                 // A literal "0" also suppresses the entry, but the check is textual and the value
                 // is never parsed as a number: "00", " 0" or "0.0" pass and are written as they
                 // are. Example: "10" gives quantity value="10", while "" or "0" gives no entry at
                 // all.
-                if ((string.Equals(numero_sedute.Value, "0")) == (false)) {
+                if (!string.Equals(numero_sedute.Value, "0")) {
                     // The checked start call opens the wrapper at whatever point the caller left
                     // the output. It is paired with the checked WriteEndElement at the end of this
                     // block.
@@ -107,7 +107,7 @@
             }
             // Only the diagnosis description gates this entry. CodDiagnosi is not tested, so a
             // description without a code still produces the entry with an empty code attribute.
-            if ((string.Equals(DescrizioneDiagnosi.Value, "")) == (false)) {
+            if (!string.Equals(DescrizioneDiagnosi.Value, "")) {
                 output.WriteStartElement("p", "entryRelationship", "urn:hl7-org:v3epre");
                 output.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
                 output.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
@@ -153,7 +153,7 @@
             }
             // As with the diagnosis, only the description gates this entry. CodTipoAccesso is
             // copied even when it is empty.
-            if ((string.Equals(DescrizioneTipoAccesso.Value, "")) == (false)) {
+            if (!string.Equals(DescrizioneTipoAccesso.Value, "")) {
                 output.WriteStartElement("p", "entryRelationship", "urn:hl7-org:v3epre");
                 output.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
                 output.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
@@ -195,7 +195,7 @@
             // prescribability values only add optional parts inside it and never create the entry
             // by themselves. Example: nota empty and patologia filled writes nothing for this
             // block.
-            if ((string.Equals(prescrivibilita_nota.Value, "")) == (false)) {
+            if (!string.Equals(prescrivibilita_nota.Value, "")) {
                 output.WriteStartElement("p", "entryRelationship", "urn:hl7-org:v3epre");
                 output.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
                 output.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
@@ -226,7 +226,7 @@
                 // When erogabilita is filled, code is switched to content mode and receives an
                 // originalText child. When it is empty, code stays attribute-only and is closed as
                 // an empty element.
-                if ((string.Equals(prescrivibilita_erogabilita.Value, "")) == (false)) {
+                if (!string.Equals(prescrivibilita_erogabilita.Value, "")) {
                     output.StartElementContentUnchecked();
                     output.WriteStartElementUnchecked("p", "originalText", "urn:hl7-org:v3epre");
                     output.StartElementContentUnchecked();
@@ -239,7 +239,7 @@
                 output.WriteEndElement();
                 // The appropriateness text becomes a direct text child of procedure, placed after
                 // code. Empty values leave it out.
-                if ((string.Equals(prescrivibilita_appropriatezza.Value, "")) == (false)) {
+                if (!string.Equals(prescrivibilita_appropriatezza.Value, "")) {
                     output.WriteStartElementUnchecked("p", "text", "urn:hl7-org:v3epre");
                     output.StartElementContentUnchecked();
                     output.WriteStringUnchecked(prescrivibilita_appropriatezza.Value);
@@ -248,7 +248,7 @@
                 // The pathology text sits three levels deep, in precondition, then criterion, then
                 // text. The three elements are opened and closed together, so they appear only
                 // when the value is filled.
-                if ((string.Equals(prescrivibilita_patologia.Value, "")) == (false)) {
+                if (!string.Equals(prescrivibilita_patologia.Value, "")) {
                     output.WriteStartElementUnchecked("p", "precondition", "urn:hl7-org:v3epre");
                     output.StartElementContentUnchecked();
                     output.WriteStartElementUnchecked("p", "criterion", "urn:hl7-org:v3epre");

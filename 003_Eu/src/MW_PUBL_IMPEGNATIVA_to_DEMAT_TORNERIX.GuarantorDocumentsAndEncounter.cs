@@ -1,5 +1,5 @@
 /*
- * Writes one stage of an XSLT-driven HL7 document. It first searches the input context for a
+ * Writes the last header elements of the HL7 document. It first searches the input context for a
  * non-empty value, and the result decides which branch of the source tree supplies an identifier
  * prefix. It then writes a guarantor participant, two related-document links and the encounter, in
  * that order, all to the shared runtime output. Every write goes to the same output, so the order
