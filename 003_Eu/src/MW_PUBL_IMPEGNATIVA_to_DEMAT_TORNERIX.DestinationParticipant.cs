@@ -42,9 +42,9 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         // second, then a third, then a fourth, and under each fourth-level element it looks for
         // the leaf. The same namespace index is used at every step.
         _for1.Create(container, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
-        // If no leaf is found at any depth, string1 stays empty. The realmCode test below then
+        // If no leaf is found at any depth, regionCode stays empty. The realmCode test below then
         // fails.
-        string string1 = "";
+        string regionCode = "";
         bool found1 = false;
         // found1 is checked at every level, so once a leaf is taken all enclosing loops stop at
         // once rather than scanning further siblings.
@@ -58,9 +58,9 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                         _for5.Create(_for4.Current, runtime.GetAtomizedName(99), runtime.GetAtomizedName(1));
                         // Only the first leaf under each fourth-level element is checked. For
                         // example, if the first fourth-level element has no such leaf but the
-                        // second has one with text R, then string1 becomes R.
+                        // second has one with text R, then regionCode becomes R.
                         if (_for5.MoveNext()) {
-                            string1 = _for5.Current.Value;
+                            regionCode = _for5.Current.Value;
                             found1 = true;
                         }
                     }
@@ -69,16 +69,16 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         }
         // realmCode is written only when the region code has text. A leaf that exists but is empty
         // counts the same as a missing one, and no realmCode appears.
-        if (string1.Length > 0) {
+        if (regionCode.Length > 0) {
             // This ends participantRole's start tag, because realmCode is about to be written as a
             // child using the unchecked calls.
             output.StartElementContentUnchecked();
             output.WriteStartElementUnchecked("p", "realmCode", "urn:hl7-org:v3epre");
             output.WriteStartAttributeUnchecked("code");
-            // This repeats the first lookup over the same path and leaf, so string2 gets the same
+            // This repeats the first lookup over the same path and leaf, so realmCodeText gets the same
             // value that passed the length test.
             _for6.Create(container, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
-            string string2 = "";
+            string realmCodeText = "";
             bool found2 = false;
             while (!found2 && _for6.MoveNext()) {
                 _for7.Create(_for6.Current, runtime.GetAtomizedName(89), runtime.GetAtomizedName(1));
@@ -89,7 +89,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                         while (!found2 && _for9.MoveNext()) {
                             _for10.Create(_for9.Current, runtime.GetAtomizedName(99), runtime.GetAtomizedName(1));
                             if (_for10.MoveNext()) {
-                                string2 = _for10.Current.Value;
+                                realmCodeText = _for10.Current.Value;
                                 found2 = true;
                             }
                         }
@@ -98,7 +98,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             }
             // The region code goes straight into the code attribute. Here it is known to be
             // non-empty.
-            output.WriteStringUnchecked(string2);
+            output.WriteStringUnchecked(realmCodeText);
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("codeSystem");
             // codeSystem is a fixed identifier string. It is not taken from the data.
@@ -110,7 +110,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             // the first one holds only the code leaf and the second only this leaf, each attribute
             // takes its value from a different element.
             _for11.Create(container, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
-            string string3 = "";
+            string realmDisplayName = "";
             bool found3 = false;
             while (!found3 && _for11.MoveNext()) {
                 _for12.Create(_for11.Current, runtime.GetAtomizedName(89), runtime.GetAtomizedName(1));
@@ -121,7 +121,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                         while (!found3 && _for14.MoveNext()) {
                             _for15.Create(_for14.Current, runtime.GetAtomizedName(100), runtime.GetAtomizedName(1));
                             if (_for15.MoveNext()) {
-                                string3 = _for15.Current.Value;
+                                realmDisplayName = _for15.Current.Value;
                                 found3 = true;
                             }
                         }
@@ -130,7 +130,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             }
             // If no displayName leaf is found, the attribute is still written, with an empty
             // value.
-            output.WriteStringUnchecked(string3);
+            output.WriteStringUnchecked(realmDisplayName);
             output.WriteEndAttributeUnchecked();
             // Starting content and then ending at once leaves realmCode as an element with
             // attributes only and no children.
@@ -144,7 +144,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         // The code lookup follows the same path with another leaf name. Unlike realmCode, the code
         // element does not depend on this value being present.
         _for16.Create(container, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
-        string string4 = "";
+        string placeCode = "";
         bool found4 = false;
         while (!found4 && _for16.MoveNext()) {
             _for17.Create(_for16.Current, runtime.GetAtomizedName(89), runtime.GetAtomizedName(1));
@@ -155,7 +155,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                     while (!found4 && _for19.MoveNext()) {
                         _for20.Create(_for19.Current, runtime.GetAtomizedName(101), runtime.GetAtomizedName(1));
                         if (_for20.MoveNext()) {
-                            string4 = _for20.Current.Value;
+                            placeCode = _for20.Current.Value;
                             found4 = true;
                         }
                     }
@@ -163,7 +163,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             }
         }
         // If the leaf is missing, the code attribute is still written, with an empty value.
-        output.WriteStringUnchecked(string4);
+        output.WriteStringUnchecked(placeCode);
         output.WriteEndAttributeUnchecked();
         output.WriteStartAttributeUnchecked("codeSystem");
         // A fixed codeSystem identifier, different from the one used for realmCode.
@@ -173,7 +173,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         // The last lookup takes a fourth leaf name for displayName. Again it is searched on its
         // own, apart from the code value above.
         _for21.Create(container, runtime.GetAtomizedName(88), runtime.GetAtomizedName(1));
-        string string5 = "";
+        string placeDisplayName = "";
         bool found5 = false;
         while (!found5 && _for21.MoveNext()) {
             _for22.Create(_for21.Current, runtime.GetAtomizedName(89), runtime.GetAtomizedName(1));
@@ -184,14 +184,14 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                     while (!found5 && _for24.MoveNext()) {
                         _for25.Create(_for24.Current, runtime.GetAtomizedName(102), runtime.GetAtomizedName(1));
                         if (_for25.MoveNext()) {
-                            string5 = _for25.Current.Value;
+                            placeDisplayName = _for25.Current.Value;
                             found5 = true;
                         }
                     }
                 }
             }
         }
-        output.WriteStringUnchecked(string5);
+        output.WriteStringUnchecked(placeDisplayName);
         output.WriteEndAttributeUnchecked();
         // This closes the code element. It has attributes only and no children.
         output.WriteEndElement();
