@@ -16,58 +16,58 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
     {
         // Every write below goes to this one writer, so the order of calls in this method is the
         // order of the elements in the output.
-        XmlQueryOutput __output = runtime.Output;
+        XmlQueryOutput output = runtime.Output;
 
         // Opens addr with the p prefix in the urn:hl7-org:v3epre namespace. The default and xsi
         // namespaces are declared on it, so every nested element is in their scope.
-        __output.WriteStartElement("p", "addr", "urn:hl7-org:v3epre");
-        __output.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
-        __output.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
+        output.WriteStartElement("p", "addr", "urn:hl7-org:v3epre");
+        output.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
+        output.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
         // Ends the namespace and attribute part of addr. Once content has started, no further
         // attributes or declarations can be added to this element.
-        __output.StartElementContentUnchecked();
-        __output.WriteStartElementUnchecked("p", "houseNumber", "urn:hl7-org:v3epre");
-        __output.StartElementContentUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("p", "houseNumber", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
         // When the source has no house number, the lookup returns an empty string. The houseNumber
         // element is still written, but empty, so all five address parts are always present.
-        __output.WriteStringUnchecked(SelectNestedValue(runtime, context, 104));
-        __output.WriteEndElementUnchecked("p", "houseNumber", "urn:hl7-org:v3epre");
-        __output.WriteStartElementUnchecked("p", "streetName", "urn:hl7-org:v3epre");
-        __output.StartElementContentUnchecked();
-        __output.WriteStringUnchecked(SelectNestedValue(runtime, context, 105));
-        __output.WriteEndElementUnchecked("p", "streetName", "urn:hl7-org:v3epre");
-        __output.WriteStartElementUnchecked("p", "postalCode", "urn:hl7-org:v3epre");
-        __output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(SelectNestedValue(runtime, context, 104));
+        output.WriteEndElementUnchecked("p", "houseNumber", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "streetName", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(SelectNestedValue(runtime, context, 105));
+        output.WriteEndElementUnchecked("p", "streetName", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "postalCode", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
         // Each field passes its own leaf-name index. The four parent levels searched are the same
         // for every field.
-        __output.WriteStringUnchecked(SelectNestedValue(runtime, context, 57));
-        __output.WriteEndElementUnchecked("p", "postalCode", "urn:hl7-org:v3epre");
-        __output.WriteStartElementUnchecked("p", "city", "urn:hl7-org:v3epre");
-        __output.StartElementContentUnchecked();
-        __output.WriteStringUnchecked(SelectNestedValue(runtime, context, 106));
-        __output.WriteEndElementUnchecked("p", "city", "urn:hl7-org:v3epre");
-        __output.WriteStartElementUnchecked("p", "county", "urn:hl7-org:v3epre");
-        __output.StartElementContentUnchecked();
-        __output.WriteStringUnchecked(SelectNestedValue(runtime, context, 107));
-        __output.WriteEndElementUnchecked("p", "county", "urn:hl7-org:v3epre");
+        output.WriteStringUnchecked(SelectNestedValue(runtime, context, 57));
+        output.WriteEndElementUnchecked("p", "postalCode", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "city", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(SelectNestedValue(runtime, context, 106));
+        output.WriteEndElementUnchecked("p", "city", "urn:hl7-org:v3epre");
+        output.WriteStartElementUnchecked("p", "county", "urn:hl7-org:v3epre");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(SelectNestedValue(runtime, context, 107));
+        output.WriteEndElementUnchecked("p", "county", "urn:hl7-org:v3epre");
         // Closes addr, the element opened with the checked WriteStartElement above. All the
         // address parts inside it were closed with their own end calls.
-        __output.WriteEndElement();
+        output.WriteEndElement();
         // Because addr was closed just above, telecom is its sibling and not a child. This is why
         // it declares the same two namespaces again.
-        __output.WriteStartElement("p", "telecom", "urn:hl7-org:v3epre");
-        __output.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
-        __output.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
+        output.WriteStartElement("p", "telecom", "urn:hl7-org:v3epre");
+        output.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
+        output.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
         // The phone number goes into a value attribute and not into content. This attribute is the
         // only thing written inside telecom.
-        __output.WriteStartAttributeUnchecked("value");
+        output.WriteStartAttributeUnchecked("value");
         // The attribute is the prefix "+39|" followed by the looked-up text. For example, a leaf
         // holding 055123456 gives "+39|055123456", and a missing leaf gives just "+39|". The text
         // is built as a result-tree fragment, and its Value reads the string back.
-        __output.WriteStringUnchecked("+39|" + runtime.TextRtfConstruction(SelectNestedValue(runtime, context, 108), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value);
-        __output.WriteEndAttributeUnchecked();
+        output.WriteStringUnchecked("+39|" + runtime.TextRtfConstruction(SelectNestedValue(runtime, context, 108), "file:///c:/My_Projects_GIT/garneno/Eu.Teltaza.GarneNo.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value);
+        output.WriteEndAttributeUnchecked();
         // Closes telecom, which has an attribute but no content.
-        __output.WriteEndElement();
+        output.WriteEndElement();
     }
 
     // Value of the first element reached through the four fixed child levels and the given leaf name, or "" when none exists.
